@@ -5,12 +5,12 @@ using System.Timers;
 using System.Windows.Forms;
 using myAppControls;
 using ElviRel.CLASS;
-using static ElviRel.CLASS.Chart;
 
 namespace ElviRel
 {
     public partial class LOGIN : Form
     {
+#if ABSENT_FORMS
         private void cONTRAVOUCHERToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // A new CONTRAVOUCHER is built on every click. It is shown only when IsFormAlreadyOpen
@@ -28,7 +28,9 @@ namespace ElviRel
                 cONTRAVOUCHER.Show();
             }
         }
+#endif
 
+#if ABSENT_FORMS
         private void btnCONTRAVOUCHER_Click(object sender, EventArgs e)
         {
             // Same open-once pattern as the CONTRAVOUCHER menu item, which opens the same screen.
@@ -44,7 +46,9 @@ namespace ElviRel
                 cONTRAVOUCHER.Show();
             }
         }
+#endif
 
+#if ABSENT_FORMS
         private void btnSETHEADERFOOTER_Click(object sender, EventArgs e)
         {
             // Opens SETHEADERFOOTER only when none is open. The menu item below follows the same
@@ -61,7 +65,9 @@ namespace ElviRel
                 sETHEADERFOOTER.Show();
             }
         }
+#endif
 
+#if ABSENT_FORMS
         private void sETHEADERFOOTERToolStripMenuItem_Click(object sender, EventArgs e)
         {
             SETHEADERFOOTER sETHEADERFOOTER = new SETHEADERFOOTER();
@@ -76,7 +82,9 @@ namespace ElviRel
                 sETHEADERFOOTER.Show();
             }
         }
+#endif
 
+#if ABSENT_FORMS
         private void btnGROUPMASTER_Click(object sender, EventArgs e)
         {
             // Opens CREATEGROUP only when none is open, owned by this window.
@@ -92,7 +100,9 @@ namespace ElviRel
                 cREATEGROUP.Show();
             }
         }
+#endif
 
+#if ABSENT_FORMS
         private void gROUPMASTERoolStripMenuItem_Click(object sender, EventArgs e)
         {
             CREATEGROUP cREATEGROUP = new CREATEGROUP();
@@ -107,7 +117,9 @@ namespace ElviRel
                 cREATEGROUP.Show();
             }
         }
+#endif
 
+#if ABSENT_FORMS
         private void btnCDOUTSTANDING_Click(object sender, EventArgs e)
         {
             // Opens ALLLEDGEROUTSTANDINGFORM only when none is open. The menu item shares these
@@ -124,7 +136,9 @@ namespace ElviRel
                 aLLLEDGEROUTSTANDINGFORM.Show();
             }
         }
+#endif
 
+#if ABSENT_FORMS
         private void cDOUTSTANDINGREPORTToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ALLLEDGEROUTSTANDINGFORM aLLLEDGEROUTSTANDINGFORM = new ALLLEDGEROUTSTANDINGFORM();
@@ -139,7 +153,9 @@ namespace ElviRel
                 aLLLEDGEROUTSTANDINGFORM.Show();
             }
         }
+#endif
 
+#if ABSENT_FORMS
         private void btnLOCATIONLEDGER_Click(object sender, EventArgs e)
         {
             // Opens LOCATIONLEDGERREPORTFORM only when none is open, owned by this window.
@@ -155,7 +171,9 @@ namespace ElviRel
                 lOCATIONLEDGERREPORTFORM.Show();
             }
         }
+#endif
 
+#if ABSENT_FORMS
         private void btnSETTLEMENTREPORT_Click(object sender, EventArgs e)
         {
             // Opens SETTLEMENTREPORT only when none is open. The menu item repeats this.
@@ -171,7 +189,9 @@ namespace ElviRel
                 sETTLEMENTREPORT.Show();
             }
         }
+#endif
 
+#if ABSENT_FORMS
         private void sETTLEMENTREPORTToolStripMenuItem_Click(object sender, EventArgs e)
         {
             SETTLEMENTREPORT sETTLEMENTREPORT = new SETTLEMENTREPORT();
@@ -186,7 +206,9 @@ namespace ElviRel
                 sETTLEMENTREPORT.Show();
             }
         }
+#endif
 
+#if ABSENT_FORMS
         private void btnRECEIPTINPAYMENTOUTREPORT_Click(object sender, EventArgs e)
         {
             // Opens RECEIPTINPAYMENTOUTREPORT only when none is open. The menu item repeats this.
@@ -202,7 +224,9 @@ namespace ElviRel
                 rECEIPTINPAYMENTOUTREPORT.Show();
             }
         }
+#endif
 
+#if ABSENT_FORMS
         private void rECEIPTINPAYMENTOUTREPORTToolStripMenuItem_Click(object sender, EventArgs e)
         {
             RECEIPTINPAYMENTOUTREPORT rECEIPTINPAYMENTOUTREPORT = new RECEIPTINPAYMENTOUTREPORT();
@@ -217,6 +241,7 @@ namespace ElviRel
                 rECEIPTINPAYMENTOUTREPORT.Show();
             }
         }
+#endif
 
         private void lOGOUTToolStripMenuItem_Click(object sender, EventArgs e)
         {

@@ -1,15 +1,7 @@
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Security.Cryptography;
-using ElviRel.Module;
-using ElviRel.Master_Tables;
 using System.Media;
-using ElviRel.Module.Tools.DbTools;
-using Microsoft.SqlServer.Management.Common;
-using Microsoft.SqlServer.Management.Smo;
-using Microsoft.SqlServer.Management.Smo.Agent;
-using Microsoft.SqlServer.Management.Smo.Broker;
-using Microsoft.SqlServer.Management.Smo.Mail;
 namespace ElviRel
 {
     public partial class LOGIN : Form

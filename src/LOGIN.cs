@@ -8,8 +8,6 @@ using Microsoft.Win32;
 using System.Net.NetworkInformation;
 using ElviRel.CLASS;
 using System.Management.Instrumentation;
-using Microsoft.SqlServer.Management.Common;
-using Microsoft.SqlServer.Management.Smo;
 using DataTable = System.Data.DataTable;
 using System.Speech.Synthesis;
 
@@ -169,7 +167,7 @@ namespace ElviRel
                                         cmd = new SqlCommand(qrumac, con);
                                         cmd.Parameters.AddWithValue("@Status", EDIActive.Encrypt("False"));
                                         cmd.Parameters.AddWithValue("@Machine_Name", mname);
-                                        cmd.Parameters.AddWithValue("@Firm", firm);
+                                        cmd.Parameters.AddWithValue("@Firm", organization);
                                         con.Open();
                                         cmd.ExecuteNonQuery();
                                         con.Close();

@@ -248,6 +248,7 @@ namespace ElviRel
             txtUID.Focus();
         }
 
+#if ABSENT_FORMS
         private void LOGIN_KeyDown(object sender, KeyEventArgs e)
         {
             // The form's KeyDown sees keys pressed in child controls only when the form previews
@@ -324,7 +325,9 @@ namespace ElviRel
                 txtUID.Focus();
             }
         }
+#endif
 
+#if ABSENT_FORMS
         private void cOMPANYMODIFICATIONToolStripMenuItem_Click(object sender, EventArgs e)
         {
             COMPANYMODIFICATION compMod = new COMPANYMODIFICATION();
@@ -342,7 +345,9 @@ namespace ElviRel
                 compMod.Focus();
             }
         }
+#endif
 
+#if ABSENT_FORMS
         private void dELETEDATAToolStripMenuItem_Click(object sender, EventArgs e)
         {
             DELETEDATA deldata = new DELETEDATA();
@@ -357,6 +362,7 @@ namespace ElviRel
                 deldata.Focus();
             }
         }
+#endif
 
         private void mULTIPLEVOUCHERMULTILEDGERRECEIPTToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -390,6 +396,7 @@ namespace ElviRel
 
         }
 
+#if ABSENT_FORMS
         private void dATABASEBACKUPToolStripMenuItem_Click(object sender, EventArgs e)
         {
             DATABASEBACKUP db = new DATABASEBACKUP();
@@ -404,7 +411,9 @@ namespace ElviRel
                 db.Focus();
             }
         }
+#endif
 
+#if ABSENT_FORMS
         private void eXPORTALLLEDGERToolStripMenuItem_Click(object sender, EventArgs e)
         {
             EXPORTALLLEDGER get = new EXPORTALLLEDGER();
@@ -419,7 +428,9 @@ namespace ElviRel
                 get.Focus();
             }
         }
+#endif
 
+#if ABSENT_FORMS
         private void btnEXPORTALLLEDGER_Click(object sender, EventArgs e)
         {
             // The button and the menu item open the same screen, so the permission applied in
@@ -436,6 +447,7 @@ namespace ElviRel
                 get.Focus();
             }
         }
+#endif
 
         private void btnCONFIGURE_Click(object sender, EventArgs e)
 
@@ -453,6 +465,7 @@ namespace ElviRel
             }
         }
 
+#if ABSENT_FORMS
         private void wORKORDERENTRYToolStripMenuItem_Click(object sender, EventArgs e)
         {
             WORKORDER wo = new WORKORDER();
@@ -467,7 +480,9 @@ namespace ElviRel
                 wo.Focus();
             }
         }
+#endif
 
+#if ABSENT_FORMS
         private void lOCATIONOUTSTANDINGREPORTToolStripMenuItem_Click(object sender, EventArgs e)
         {
             LOCATIONLEDGERREPORTFORM locoutst = new LOCATIONLEDGERREPORTFORM();
@@ -482,7 +497,9 @@ namespace ElviRel
                 locoutst.Focus();
             }
         }
+#endif
 
+#if ABSENT_FORMS
         private void btnCROUTE_Click(object sender, EventArgs e)
         {
             CREATELOCATION cu = new CREATELOCATION();
@@ -497,7 +514,9 @@ namespace ElviRel
                 cu.Focus();
             }
         }
+#endif
 
+#if ABSENT_FORMS
         private void cREATEFIRMToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CREATEFIRM firm = new CREATEFIRM();
@@ -512,7 +531,9 @@ namespace ElviRel
                 firm.Focus();
             }
         }
+#endif
 
+#if ABSENT_FORMS
         private void rEFERENCESETUPToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // The reference setup entry opens the transaction type screen, the same one
@@ -529,6 +550,7 @@ namespace ElviRel
                 tra.Focus();
             }
         }
+#endif
 
         private void cmbSession_KeyDown(object sender, KeyEventArgs e)
         {
@@ -547,6 +569,7 @@ namespace ElviRel
             e.Handled = true;
         }
 
+#if ABSENT_FORMS
         private void btnCREATEPRODUCT_Click(object sender, EventArgs e)
         {
 
@@ -562,7 +585,9 @@ namespace ElviRel
                 product.Focus();
             }
         }
+#endif
 
+#if ABSENT_FORMS
         private void cHANGEPASSWORDToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CHANGEPASSWORD chanpass = new CHANGEPASSWORD();
@@ -581,7 +606,9 @@ namespace ElviRel
                 chanpass.Focus();
             }
         }
+#endif
 
+#if ABSENT_FORMS
         private void btnSALEENTRY_Click(object sender, EventArgs e)
         {
             SALEENTRY sale = new SALEENTRY();
@@ -596,7 +623,9 @@ namespace ElviRel
                 sale.Focus();
             }
         }
+#endif
 
+#if ABSENT_FORMS
         private void sALEENTRYToolStripMenuItem_Click(object sender, EventArgs e)
         {
             SALEENTRY sale = new SALEENTRY();
@@ -611,7 +640,9 @@ namespace ElviRel
                 sale.Focus();
             }
         }
+#endif
 
+#if ABSENT_FORMS
         private void btnPURCHASEENTRY_Click(object sender, EventArgs e)
         {
             PURCHASEENTRY purchase = new PURCHASEENTRY();
@@ -626,7 +657,9 @@ namespace ElviRel
                 purchase.Focus();
             }
         }
+#endif
 
+#if ABSENT_FORMS
         private void pURCHASEENTRYToolStripMenuItem_Click(object sender, EventArgs e)
         {
             PURCHASEENTRY purchase = new PURCHASEENTRY();
@@ -641,7 +674,9 @@ namespace ElviRel
                 purchase.Focus();
             }
         }
+#endif
 
+#if ABSENT_FORMS
         private void btnISSUEPURCHASEREPORT_Click(object sender, EventArgs e)
         {
             PURCHASEREPORT pi = new PURCHASEREPORT();
@@ -656,7 +691,9 @@ namespace ElviRel
                 pi.Focus();
             }
         }
+#endif
 
+#if ABSENT_FORMS
         private void cREATEUSERToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CREATEUSER crtuser = new CREATEUSER();
@@ -671,7 +708,9 @@ namespace ElviRel
                 crtuser.Focus();
             }
         }
+#endif
 
+#if ABSENT_FORMS
         private void btnTRANSFERBAL_Click(object sender, EventArgs e)
         {
             TRANSFEROPNBALANCE trans = new TRANSFEROPNBALANCE();
@@ -686,7 +725,9 @@ namespace ElviRel
                 trans.Focus();
             }
         }
+#endif
 
+#if ABSENT_FORMS
         private void iSSUEPURCHASEREPORTToolStripMenuItem_Click(object sender, EventArgs e)
         {
             PURCHASEREPORT ms = new PURCHASEREPORT();
@@ -701,7 +742,9 @@ namespace ElviRel
                 ms.Focus();
             }
         }
+#endif
 
+#if ABSENT_FORMS
         private void cREATEPRODUCTToolStripMenuItem_Click(object sender, EventArgs e)
         {
             PARTICULARMASTER chnan = new PARTICULARMASTER();
@@ -716,7 +759,9 @@ namespace ElviRel
                 chnan.Focus();
             }
         }
+#endif
 
+#if ABSENT_FORMS
         private void btnPARTYOUTSTANDING_Click(object sender, EventArgs e)
         {
             LEDGERREPORTFORM part = new LEDGERREPORTFORM();
@@ -731,7 +776,9 @@ namespace ElviRel
                 part.Focus();
             }
         }
+#endif
 
+#if ABSENT_FORMS
         private void pARTYOUTSTANDINGREPORTToolStripMenuItem_Click(object sender, EventArgs e)
         {
             LEDGERREPORTFORM part = new LEDGERREPORTFORM();
@@ -746,7 +793,9 @@ namespace ElviRel
                 part.Focus();
             }
         }
+#endif
 
+#if ABSENT_FORMS
         private void btnSESSION_Click(object sender, EventArgs e)
         {
             CREATEDELETESESSION cdses = new CREATEDELETESESSION();
@@ -765,7 +814,9 @@ namespace ElviRel
                 cdses.Focus();
             }
         }
+#endif
 
+#if ABSENT_FORMS
         private void uSERPERMISSIONToolStripMenuItem_Click(object sender, EventArgs e)
         {
             USERPERMISSION use = new USERPERMISSION();
@@ -780,7 +831,9 @@ namespace ElviRel
                 use.Focus();
             }
         }
+#endif
 
+#if ABSENT_FORMS
         private void tAXCODESETUPToolStripMenuItem_Click(object sender, EventArgs e)
         {
             TAXCODESETUP ts = new TAXCODESETUP();
@@ -795,7 +848,9 @@ namespace ElviRel
                 ts.Focus();
             }
         }
+#endif
 
+#if ABSENT_FORMS
         private void tAXSTRUCTUREToolStripMenuItem_Click(object sender, EventArgs e)
         {
             TAXSTRUCTURE ts = new TAXSTRUCTURE();
@@ -810,7 +865,9 @@ namespace ElviRel
                 ts.Focus();
             }
         }
+#endif
 
+#if ABSENT_FORMS
         private void sETTLEMENTMASTERToolStripMenuItem_Click(object sender, EventArgs e)
         {
             SETTLEMENTMODEMASTER settle = new SETTLEMENTMODEMASTER();
@@ -825,6 +882,7 @@ namespace ElviRel
                 settle.Focus();
             }
         }
+#endif
 
         private void fIRMFINYEARMASTERToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -841,6 +899,7 @@ namespace ElviRel
             }
         }
 
+#if ABSENT_FORMS
         private void pARTYMASTERToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // The ledger master is what the CREATE LEDGER permission and the party master controls
@@ -857,7 +916,9 @@ namespace ElviRel
                 pm.Focus();
             }
         }
+#endif
 
+#if ABSENT_FORMS
         private void cREATEROUTEToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // The create-location permission drives this route-named menu item, which opens the
@@ -874,7 +935,9 @@ namespace ElviRel
                 cu.Focus();
             }
         }
+#endif
 
+#if ABSENT_FORMS
         private void btnPARTYMASTER_Click(object sender, EventArgs e)
         {
             LEDGERMASTER pm = new LEDGERMASTER();
@@ -889,7 +952,9 @@ namespace ElviRel
                 pm.Focus();
             }
         }
+#endif
 
+#if ABSENT_FORMS
         private void btnPRETRANTYPE_Click(object sender, EventArgs e)
         {
             // This button is not touched by MENUENABLEDDISABLED, so its enabled state comes only
@@ -906,7 +971,9 @@ namespace ElviRel
                 pt.Focus();
             }
         }
+#endif
 
+#if ABSENT_FORMS
         private void btnREFSETUP_Click(object sender, EventArgs e)
         {
             TRANSACTIONTYPE tra = new TRANSACTIONTYPE();
@@ -921,7 +988,9 @@ namespace ElviRel
                 tra.Focus();
             }
         }
+#endif
 
+#if ABSENT_FORMS
         private void btnCAQUERY_Click(object sender, EventArgs e)
         {
             // Like the add-form and configure buttons, this one has no permission row applied to
@@ -938,7 +1007,9 @@ namespace ElviRel
                 qe.Focus();
             }
         }
+#endif
 
+#if ABSENT_FORMS
         private void btnADDFORM_Click(object sender, EventArgs e)
         {
             ADDFORM add = new ADDFORM();
@@ -953,7 +1024,9 @@ namespace ElviRel
                 add.Focus();
             }
         }
+#endif
 
+#if ABSENT_FORMS
         private void btnARRECEIPT_Click(object sender, EventArgs e)
         {
             RECEIPTVOUCHER rv = new RECEIPTVOUCHER();
@@ -968,7 +1041,9 @@ namespace ElviRel
                 rv.Focus();
             }
         }
+#endif
 
+#if ABSENT_FORMS
         private void aRRECEIPTToolStripMenuItem_Click(object sender, EventArgs e)
         {
             RECEIPTVOUCHER rv = new RECEIPTVOUCHER();
@@ -983,7 +1058,9 @@ namespace ElviRel
                 rv.Focus();
             }
         }
+#endif
 
+#if ABSENT_FORMS
         private void btnASPAYMENT_Click(object sender, EventArgs e)
         {
             PAYMENTVOUCHER pv = new PAYMENTVOUCHER();
@@ -998,7 +1075,9 @@ namespace ElviRel
                 pv.Focus();
             }
         }
+#endif
 
+#if ABSENT_FORMS
         private void aSPAYMENTToolStripMenuItem_Click(object sender, EventArgs e)
         {
             PAYMENTVOUCHER pv = new PAYMENTVOUCHER();
@@ -1013,5 +1092,6 @@ namespace ElviRel
                 pv.Focus();
             }
         }
+#endif
     }
 }

@@ -8,8 +8,6 @@ using System.Windows.Forms;
 using ElviRel.CLASS;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using Microsoft.SqlServer.Management.Smo;
-using Microsoft.SqlServer.Management.Common;
 using System.Linq.Expressions;
 
 namespace ElviRel

@@ -13,8 +13,6 @@ using System.Management;
 using DataTable = System.Data.DataTable;
 using SR = System.Drawing.Point;
 using ST = ElviRel;
-using Microsoft.SqlServer.Management.Smo;
-using OfficeOpenXml;
 #endregion
 
 namespace ElviRel

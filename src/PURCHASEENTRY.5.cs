@@ -5,7 +5,6 @@ using System.Net.Mail;
 using System.Speech.Synthesis;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using Microsoft.SqlServer.Management.Smo;
 using System.Reflection.Emit;
 namespace ElviRel
 {

@@ -153,7 +153,7 @@ namespace ElviRel
                 return;
             }
             #endregion
-            if (CheckInternetConnection() == true)
+            if (CONFIGUREDATABASE.CheckInternetConnection() == true)
             {
                 if (ValidateFinancialYear(txtSESSION.Text.Trim().ToString()) == true)
                 {

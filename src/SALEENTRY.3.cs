@@ -3,9 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
-using Microsoft.SqlServer.Management.Smo.Agent;
 using System.Globalization;
-using Microsoft.SqlServer.Management.Smo;
 using System.Speech.Synthesis;
 
 namespace ElviRel

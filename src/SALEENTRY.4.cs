@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using EM = ElviRel.EncryptDecrypt;
 using System.Management;
 using System.Net.NetworkInformation;
 using System.Data.OleDb;

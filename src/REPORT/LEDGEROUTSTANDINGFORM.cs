@@ -12,8 +12,6 @@ using System.Windows.Forms;
 using System.Xml.Xsl;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using EPOSPROPLUS;
-using OfficeOpenXml;
 
 namespace ElviRel.REPORT
 {
