@@ -355,6 +355,10 @@ namespace ElviRel
                         trans5.Parameters.AddWithValue("@Location", txtLOCATION.Text.Trim());
                         trans5.Parameters.AddWithValue("@Firm", txtFIRM.Text.Trim());
                         trans5.Parameters.AddWithValue("@Session", txtSESSION.Text.Trim());
+                        SqlCommand trans6 = new SqlCommand("INSERT [dbo].[TELRONO_TRANSACTION]([Transaction_Type], [Transaction_Description], [LTrnType], [Reference_No], [Transaction_Location], [Prefix], [Ref_Auto], [Location], [SubFirm], [Firm], [Session]) VALUES (N'SR-', N'SR Reference', N'Ssn', N'1', @Location, N'SR-', 1, @Location, @Firm, @Firm, @Session)", con);
+                        trans6.Parameters.AddWithValue("@Location", txtLOCATION.Text.Trim());
+                        trans6.Parameters.AddWithValue("@Firm", txtFIRM.Text.Trim());
+                        trans6.Parameters.AddWithValue("@Session", txtSESSION.Text.Trim());
 
                         SqlCommand sp_callsmsapi = new SqlCommand("CREATE PROCEDURE [dbo].[CALLSMSAPI] @APIType varchar(25) = null, @ConfigAPI nvarchar(1050) = null, @IsEnabled bit = NULL,@SMSAPI nvarchar(1000) OUTPUT AS RETRY: BEGIN TRANSACTION BEGIN TRY SELECT @SMSAPI = ConfigureApi FROM TELRONO_CONFIGAPI WHERE APIType=@APIType and IsEnabled=@IsEnabled COMMIT TRANSACTION END TRY BEGIN CATCH PRINT 'Rollback Transaction' ROLLBACK TRANSACTION IF ERROR_NUMBER() = 1205 BEGIN WAITFOR DELAY '00:00:00.05' GOTO RETRY END END CATCH", con);
                         SqlCommand sp_callsmstext = new SqlCommand("CREATE PROCEDURE [dbo].[CALLSMSTEXT] @SMSType nvarchar(48) = null, @SMSStatus varchar(12) = null, @SMSFirm nvarchar(120) = null, @SMSText nvarchar(520) OUTPUT AS RETRY: BEGIN TRANSACTION BEGIN TRY SELECT @SMSText = SMSText FROM AUTO_ConfigureSmsText WHERE SMSType=@SMSType and SMSStatus=@SMSStatus and SMSFirm=@SMSFirm COMMIT TRANSACTION END TRY BEGIN CATCH PRINT 'Rollback Transaction' ROLLBACK TRANSACTION IF ERROR_NUMBER() = 1205 BEGIN WAITFOR DELAY '00:00:00.05' GOTO RETRY END END CATCH", con);
@@ -460,6 +464,10 @@ namespace ElviRel
                         create_workorder.ExecuteNonQuery();
                         create_workorderpayment.ExecuteNonQuery();
                         create_firmfinyear.ExecuteNonQuery();
+                        foreach (string table in new[] { "CREATEUSER", "DRIVERMASTER", "EMPSS", "FIRM", "LOCATION", "LOGIN", "MISCELLANEOUSENTRY", "ORGANIZATION", "PARTYMASTER", "POPNBAL", "PRODUCTMASTER", "SETTBILLMASTER", "TAXSTRUCTURE", "THPUMPPRDETAIL", "TRIPHISTORY", "VEHICLEMASTER" })
+                        {
+                            new SqlCommand("CREATE SYNONYM PCSNP_" + table + " FOR TELRONO_" + table, con).ExecuteNonQuery();
+                        }
                         create_runningdates.ExecuteNonQuery();
                         fy.ExecuteNonQuery();
                         server.ExecuteNonQuery();
@@ -469,6 +477,7 @@ namespace ElviRel
                         trans3.ExecuteNonQuery();
                         trans4.ExecuteNonQuery();
                         trans5.ExecuteNonQuery();
+                        trans6.ExecuteNonQuery();
                         sp_callsmsapi.ExecuteNonQuery();
                         sp_callsmstext.ExecuteNonQuery();
                         sp_checkduplicateslipno.ExecuteNonQuery();
