@@ -506,7 +506,6 @@ namespace ElviRel
             // 
             // mULTIPLEVOUCHERMULTILEDGERRECEIPTToolStripMenuItem
             // 
-            this.mULTIPLEVOUCHERMULTILEDGERRECEIPTToolStripMenuItem.Enabled = false;
             this.mULTIPLEVOUCHERMULTILEDGERRECEIPTToolStripMenuItem.Name = "mULTIPLEVOUCHERMULTILEDGERRECEIPTToolStripMenuItem";
             this.mULTIPLEVOUCHERMULTILEDGERRECEIPTToolStripMenuItem.Text = "MULTI VOUCHER - MULTI LEDGER RECEIPT";
             this.mULTIPLEVOUCHERMULTILEDGERRECEIPTToolStripMenuItem.Click += new System.EventHandler(this.mULTIPLEVOUCHERMULTILEDGERRECEIPTToolStripMenuItem_Click);
@@ -758,7 +757,6 @@ namespace ElviRel
             // 
             // btnPRETRANTYPE
             // 
-            this.btnPRETRANTYPE.Enabled = false;
             this.btnPRETRANTYPE.Name = "btnPRETRANTYPE";
             this.btnPRETRANTYPE.Size = new System.Drawing.Size(150, 60);
             this.btnPRETRANTYPE.TabIndex = 17;
@@ -768,7 +766,6 @@ namespace ElviRel
             // 
             // btnADDFORM
             // 
-            this.btnADDFORM.Enabled = false;
             this.btnADDFORM.Name = "btnADDFORM";
             this.btnADDFORM.Size = new System.Drawing.Size(150, 60);
             this.btnADDFORM.TabIndex = 18;
@@ -778,7 +775,6 @@ namespace ElviRel
             // 
             // btnCAQUERY
             // 
-            this.btnCAQUERY.Enabled = false;
             this.btnCAQUERY.Name = "btnCAQUERY";
             this.btnCAQUERY.Size = new System.Drawing.Size(150, 60);
             this.btnCAQUERY.TabIndex = 19;

@@ -67,6 +67,8 @@ namespace ElviRel.Tests
                     {
                         action();
                         Application.DoEvents();
+                        foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                            form.Dispose();
                     }
                     catch (Exception e)
                     {
@@ -93,6 +95,12 @@ namespace ElviRel.Tests
         public static void Click(Form form, string button)
         {
             Get<Button>(form, button).PerformClick();
+        }
+
+        /// <summary>Raises a control's event as the user's key or click would: Raise(box, "OnKeyUp", args).</summary>
+        public static void Raise(Control control, string onEvent, EventArgs args)
+        {
+            control.GetType().GetMethod(onEvent, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { args.GetType() }, null).Invoke(control, new object[] { args });
         }
     }
 }
