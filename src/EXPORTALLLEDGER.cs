@@ -314,11 +314,9 @@ namespace ElviRel
                                     File.Delete(Path.Combine("" + ledgerpath, REPLACEPATTERN.GetReplaceValue(header) + ".pdf"));
                                 }
 
-                                // The path is built by plain concatenation here but with
-                                // Path.Combine for the existence check. The configured folder must
-                                // end with a separator, or the check and the export name different
-                                // files.
-                                LEDGEROUTSTANDINGREPORT.ExportToDisk(ExportFormatType.PortableDocFormat, ledgerpath + (REPLACEPATTERN.GetReplaceValue(header) + ".pdf"));
+                                // The export names the same file as the existence check, so the
+                                // configured folder need not end with a separator.
+                                LEDGEROUTSTANDINGREPORT.ExportToDisk(ExportFormatType.PortableDocFormat, Path.Combine("" + ledgerpath, REPLACEPATTERN.GetReplaceValue(header) + ".pdf"));
                             }
 
                             // The bar advances once per party, whether or not a file was written.
@@ -420,7 +418,7 @@ namespace ElviRel
                                     File.Delete(Path.Combine("" + ledgerpath, REPLACEPATTERN.GetReplaceValue(header) + ".pdf"));
                                 }
 
-                                LEDGEROUTSTANDINGREPORT.ExportToDisk(ExportFormatType.PortableDocFormat, ledgerpath + (REPLACEPATTERN.GetReplaceValue(header) + ".pdf"));
+                                LEDGEROUTSTANDINGREPORT.ExportToDisk(ExportFormatType.PortableDocFormat, Path.Combine("" + ledgerpath, REPLACEPATTERN.GetReplaceValue(header) + ".pdf"));
                             }
 
                             c2 = c2 + 1;

@@ -119,7 +119,6 @@ namespace ElviRel
         }
 #endif
 
-#if ABSENT_FORMS
         private void btnCDOUTSTANDING_Click(object sender, EventArgs e)
         {
             // Opens ALLLEDGEROUTSTANDINGFORM only when none is open. The menu item shares these
@@ -136,9 +135,7 @@ namespace ElviRel
                 aLLLEDGEROUTSTANDINGFORM.Show();
             }
         }
-#endif
 
-#if ABSENT_FORMS
         private void cDOUTSTANDINGREPORTToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ALLLEDGEROUTSTANDINGFORM aLLLEDGEROUTSTANDINGFORM = new ALLLEDGEROUTSTANDINGFORM();
@@ -153,9 +150,7 @@ namespace ElviRel
                 aLLLEDGEROUTSTANDINGFORM.Show();
             }
         }
-#endif
 
-#if ABSENT_FORMS
         private void btnLOCATIONLEDGER_Click(object sender, EventArgs e)
         {
             // Opens LOCATIONLEDGERREPORTFORM only when none is open, owned by this window.
@@ -171,9 +166,7 @@ namespace ElviRel
                 lOCATIONLEDGERREPORTFORM.Show();
             }
         }
-#endif
 
-#if ABSENT_FORMS
         private void btnSETTLEMENTREPORT_Click(object sender, EventArgs e)
         {
             // Opens SETTLEMENTREPORT only when none is open. The menu item repeats this.
@@ -189,9 +182,7 @@ namespace ElviRel
                 sETTLEMENTREPORT.Show();
             }
         }
-#endif
 
-#if ABSENT_FORMS
         private void sETTLEMENTREPORTToolStripMenuItem_Click(object sender, EventArgs e)
         {
             SETTLEMENTREPORT sETTLEMENTREPORT = new SETTLEMENTREPORT();
@@ -206,7 +197,6 @@ namespace ElviRel
                 sETTLEMENTREPORT.Show();
             }
         }
-#endif
 
 #if ABSENT_FORMS
         private void btnRECEIPTINPAYMENTOUTREPORT_Click(object sender, EventArgs e)

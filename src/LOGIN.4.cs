@@ -103,6 +103,25 @@ namespace ElviRel
             }
         }
 
+        /// <summary>
+        /// Opens the work-order report's chooser, which nothing else starts, as the other openers
+        /// do: only when none is open, owned by this window.
+        /// </summary>
+        private void wORKORDERREPORTToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            WORKORDERREPORT report = new WORKORDERREPORT();
+            if (IsFormAlreadyOpen(typeof(WORKORDERREPORT)) == null)
+            {
+                report.Owner = this;
+                report.Show();
+            }
+            else
+            {
+                report.BringToFront();
+                report.Focus();
+            }
+        }
+
         /// <summary>Speaks the prompt.</summary>
         public void Play(string text)
         {

@@ -62,6 +62,7 @@ namespace ElviRel
             this.mULTIPLEVOUCHERMULTILEDGERPAYMENTToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.mULTIPLEVOUCHERMULTILEDGERRECEIPTToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.wORKORDERENTRYToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.wORKORDERREPORTToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.rEPORTToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.iSSUEPURCHASEREPORTToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.cDOUTSTANDINGREPORTToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -460,7 +461,8 @@ namespace ElviRel
             this.cONTRAVOUCHERToolStripMenuItem,
             this.mULTIPLEVOUCHERMULTILEDGERPAYMENTToolStripMenuItem,
             this.mULTIPLEVOUCHERMULTILEDGERRECEIPTToolStripMenuItem,
-            this.wORKORDERENTRYToolStripMenuItem});
+            this.wORKORDERENTRYToolStripMenuItem,
+            this.wORKORDERREPORTToolStripMenuItem});
             this.tRANSACTIONToolStripMenuItem.Name = "tRANSACTIONToolStripMenuItem";
             this.tRANSACTIONToolStripMenuItem.Text = "TRANSACTION";
             // 
@@ -517,6 +519,12 @@ namespace ElviRel
             this.wORKORDERENTRYToolStripMenuItem.Text = "WORK ORDER ENTRY";
             this.wORKORDERENTRYToolStripMenuItem.Visible = false;
             // 
+            // wORKORDERREPORTToolStripMenuItem
+            // 
+            this.wORKORDERREPORTToolStripMenuItem.Name = "wORKORDERREPORTToolStripMenuItem";
+            this.wORKORDERREPORTToolStripMenuItem.Text = "WORK ORDER REPORT";
+            this.wORKORDERREPORTToolStripMenuItem.Click += new System.EventHandler(this.wORKORDERREPORTToolStripMenuItem_Click);
+            // 
             // rEPORTToolStripMenuItem
             // 
             this.rEPORTToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -540,30 +548,35 @@ namespace ElviRel
             this.cDOUTSTANDINGREPORTToolStripMenuItem.Enabled = false;
             this.cDOUTSTANDINGREPORTToolStripMenuItem.Name = "cDOUTSTANDINGREPORTToolStripMenuItem";
             this.cDOUTSTANDINGREPORTToolStripMenuItem.Text = "ALL LEDGER OUTSTANDING REPORT";
+            this.cDOUTSTANDINGREPORTToolStripMenuItem.Click += new System.EventHandler(this.cDOUTSTANDINGREPORTToolStripMenuItem_Click);
             // 
             // pARTYOUTSTANDINGREPORTToolStripMenuItem
             // 
             this.pARTYOUTSTANDINGREPORTToolStripMenuItem.Enabled = false;
             this.pARTYOUTSTANDINGREPORTToolStripMenuItem.Name = "pARTYOUTSTANDINGREPORTToolStripMenuItem";
             this.pARTYOUTSTANDINGREPORTToolStripMenuItem.Text = "LEDGER OUTSTANDING REPORT";
+            this.pARTYOUTSTANDINGREPORTToolStripMenuItem.Click += new System.EventHandler(this.pARTYOUTSTANDINGREPORTToolStripMenuItem_Click);
             // 
             // eXPORTALLLEDGERToolStripMenuItem
             // 
             this.eXPORTALLLEDGERToolStripMenuItem.Enabled = false;
             this.eXPORTALLLEDGERToolStripMenuItem.Name = "eXPORTALLLEDGERToolStripMenuItem";
             this.eXPORTALLLEDGERToolStripMenuItem.Text = "EXPORT ALL LEDGER";
+            this.eXPORTALLLEDGERToolStripMenuItem.Click += new System.EventHandler(this.eXPORTALLLEDGERToolStripMenuItem_Click);
             // 
             // lOCATIONOUTSTANDINGREPORTToolStripMenuItem
             // 
             this.lOCATIONOUTSTANDINGREPORTToolStripMenuItem.Enabled = false;
             this.lOCATIONOUTSTANDINGREPORTToolStripMenuItem.Name = "lOCATIONOUTSTANDINGREPORTToolStripMenuItem";
             this.lOCATIONOUTSTANDINGREPORTToolStripMenuItem.Text = "LOCATION LEDGER OUTSTANDING REPORT";
+            this.lOCATIONOUTSTANDINGREPORTToolStripMenuItem.Click += new System.EventHandler(this.lOCATIONOUTSTANDINGREPORTToolStripMenuItem_Click);
             // 
             // sETTLEMENTREPORTToolStripMenuItem
             // 
             this.sETTLEMENTREPORTToolStripMenuItem.Enabled = false;
             this.sETTLEMENTREPORTToolStripMenuItem.Name = "sETTLEMENTREPORTToolStripMenuItem";
             this.sETTLEMENTREPORTToolStripMenuItem.Text = "SETTLEMENT REPORT";
+            this.sETTLEMENTREPORTToolStripMenuItem.Click += new System.EventHandler(this.sETTLEMENTREPORTToolStripMenuItem_Click);
             // 
             // flpDASHBOARD
             // 
@@ -688,6 +701,7 @@ namespace ElviRel
             this.btnCDOUTSTANDING.TabIndex = 9;
             this.btnCDOUTSTANDING.Text = "ALL LEDGER OUTSTANDING";
             this.btnCDOUTSTANDING.UseVisualStyleBackColor = true;
+            this.btnCDOUTSTANDING.Click += new System.EventHandler(this.btnCDOUTSTANDING_Click);
             // 
             // btnPARTYOUTSTANDING
             // 
@@ -697,6 +711,7 @@ namespace ElviRel
             this.btnPARTYOUTSTANDING.TabIndex = 10;
             this.btnPARTYOUTSTANDING.Text = "LEDGER OUTSTANDING";
             this.btnPARTYOUTSTANDING.UseVisualStyleBackColor = true;
+            this.btnPARTYOUTSTANDING.Click += new System.EventHandler(this.btnPARTYOUTSTANDING_Click);
             // 
             // btnEXPORTALLLEDGER
             // 
@@ -706,6 +721,7 @@ namespace ElviRel
             this.btnEXPORTALLLEDGER.TabIndex = 11;
             this.btnEXPORTALLLEDGER.Text = "EXPORT ALL LEDGER";
             this.btnEXPORTALLLEDGER.UseVisualStyleBackColor = true;
+            this.btnEXPORTALLLEDGER.Click += new System.EventHandler(this.btnEXPORTALLLEDGER_Click);
             // 
             // btnLOCATIONLEDGER
             // 
@@ -715,6 +731,7 @@ namespace ElviRel
             this.btnLOCATIONLEDGER.TabIndex = 12;
             this.btnLOCATIONLEDGER.Text = "LOCATION LEDGER";
             this.btnLOCATIONLEDGER.UseVisualStyleBackColor = true;
+            this.btnLOCATIONLEDGER.Click += new System.EventHandler(this.btnLOCATIONLEDGER_Click);
             // 
             // btnSETTLEMENTREPORT
             // 
@@ -724,6 +741,7 @@ namespace ElviRel
             this.btnSETTLEMENTREPORT.TabIndex = 13;
             this.btnSETTLEMENTREPORT.Text = "SETTLEMENT REPORT";
             this.btnSETTLEMENTREPORT.UseVisualStyleBackColor = true;
+            this.btnSETTLEMENTREPORT.Click += new System.EventHandler(this.btnSETTLEMENTREPORT_Click);
             // 
             // btnTRANSFERBAL
             // 
@@ -944,6 +962,7 @@ namespace ElviRel
         private System.Windows.Forms.ToolStripMenuItem mULTIPLEVOUCHERMULTILEDGERPAYMENTToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem mULTIPLEVOUCHERMULTILEDGERRECEIPTToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem wORKORDERENTRYToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem wORKORDERREPORTToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem rEPORTToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem iSSUEPURCHASEREPORTToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem cDOUTSTANDINGREPORTToolStripMenuItem;

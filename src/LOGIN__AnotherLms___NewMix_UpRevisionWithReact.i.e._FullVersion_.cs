@@ -413,7 +413,6 @@ namespace ElviRel
         }
 #endif
 
-#if ABSENT_FORMS
         private void eXPORTALLLEDGERToolStripMenuItem_Click(object sender, EventArgs e)
         {
             EXPORTALLLEDGER get = new EXPORTALLLEDGER();
@@ -428,9 +427,7 @@ namespace ElviRel
                 get.Focus();
             }
         }
-#endif
 
-#if ABSENT_FORMS
         private void btnEXPORTALLLEDGER_Click(object sender, EventArgs e)
         {
             // The button and the menu item open the same screen, so the permission applied in
@@ -447,7 +444,6 @@ namespace ElviRel
                 get.Focus();
             }
         }
-#endif
 
         private void btnCONFIGURE_Click(object sender, EventArgs e)
 
@@ -482,7 +478,6 @@ namespace ElviRel
         }
 #endif
 
-#if ABSENT_FORMS
         private void lOCATIONOUTSTANDINGREPORTToolStripMenuItem_Click(object sender, EventArgs e)
         {
             LOCATIONLEDGERREPORTFORM locoutst = new LOCATIONLEDGERREPORTFORM();
@@ -497,7 +492,6 @@ namespace ElviRel
                 locoutst.Focus();
             }
         }
-#endif
 
 #if ABSENT_FORMS
         private void btnCROUTE_Click(object sender, EventArgs e)
@@ -761,7 +755,6 @@ namespace ElviRel
         }
 #endif
 
-#if ABSENT_FORMS
         private void btnPARTYOUTSTANDING_Click(object sender, EventArgs e)
         {
             LEDGERREPORTFORM part = new LEDGERREPORTFORM();
@@ -776,9 +769,7 @@ namespace ElviRel
                 part.Focus();
             }
         }
-#endif
 
-#if ABSENT_FORMS
         private void pARTYOUTSTANDINGREPORTToolStripMenuItem_Click(object sender, EventArgs e)
         {
             LEDGERREPORTFORM part = new LEDGERREPORTFORM();
@@ -793,7 +784,6 @@ namespace ElviRel
                 part.Focus();
             }
         }
-#endif
 
 #if ABSENT_FORMS
         private void btnSESSION_Click(object sender, EventArgs e)

@@ -261,7 +261,7 @@ public class LOCATIONLEDGEROUTSTANDINGFORM : Form
 				{
 					tcramt = "0.00";
 				}
-				tcrdr = (Convert.ToDouble(tdramt) + Convert.ToDouble(dtdramt) + Convert.ToDouble(dramt) + Convert.ToDouble(tcramt) + Convert.ToDouble(dtcramt) + Convert.ToDouble(cramt)).ToString("0.00");
+				tcrdr = (Convert.ToDouble(tdramt) + Convert.ToDouble(dtdramt) + Convert.ToDouble(dramt) - Convert.ToDouble(tcramt) - Convert.ToDouble(dtcramt) - Convert.ToDouble(cramt)).ToString("0.00");
 				// Lists entries where the location is on either the debit or the credit side. An
 				// entry with the location on both sides still gives one row.
 				string selectCommandText6 = "select TELRONO_MISCELLANEOUSENTRY.LedgerEntryNo,TELRONO_MISCELLANEOUSENTRY.LedgerEntryDate,TELRONO_MISCELLANEOUSENTRY.LedgerType,TELRONO_MISCELLANEOUSENTRY.DrLedgerId,TELRONO_MISCELLANEOUSENTRY.DrLedgerName,TELRONO_MISCELLANEOUSENTRY.DrLocation,TELRONO_MISCELLANEOUSENTRY.CrLedgerId,TELRONO_MISCELLANEOUSENTRY.CrLedgerName,TELRONO_MISCELLANEOUSENTRY.CrLocation,TELRONO_MISCELLANEOUSENTRY.LedgerAmount,TELRONO_MISCELLANEOUSENTRY.LedgerDebitAmount,TELRONO_MISCELLANEOUSENTRY.LedgerCreditAmount,TELRONO_MISCELLANEOUSENTRY.LedgerRemark,TELRONO_MISCELLANEOUSENTRY.LedgerEntryType from TELRONO_MISCELLANEOUSENTRY where (TELRONO_MISCELLANEOUSENTRY.DrLocation=@Location or TELRONO_MISCELLANEOUSENTRY.CrLocation=@Location) and NULLIF(TELRONO_MISCELLANEOUSENTRY.LedgerEntryNo, '') IS NOT NULL and TELRONO_MISCELLANEOUSENTRY.LedgerEntryDate between @FromDate and @ToDate and TELRONO_MISCELLANEOUSENTRY.Status<>'D' and TELRONO_MISCELLANEOUSENTRY.Session=@Session and TELRONO_MISCELLANEOUSENTRY.Firm=@Firm";
@@ -339,7 +339,7 @@ public class LOCATIONLEDGEROUTSTANDINGFORM : Form
 				{
 					tcramt = "0.00";
 				}
-				tcrdr = (Convert.ToDouble(tdramt) + Convert.ToDouble(dtdramt) + Convert.ToDouble(dramt) + Convert.ToDouble(tcramt) + Convert.ToDouble(dtcramt) + Convert.ToDouble(cramt)).ToString("0.00");
+				tcrdr = (Convert.ToDouble(tdramt) + Convert.ToDouble(dtdramt) + Convert.ToDouble(dramt) - Convert.ToDouble(tcramt) - Convert.ToDouble(dtcramt) - Convert.ToDouble(cramt)).ToString("0.00");
 				string selectCommandText9 = "select TELRONO_MISCELLANEOUSENTRY.LedgerEntryNo,TELRONO_MISCELLANEOUSENTRY.LedgerEntryDate,TELRONO_MISCELLANEOUSENTRY.LedgerType,TELRONO_MISCELLANEOUSENTRY.DrLedgerId,TELRONO_MISCELLANEOUSENTRY.DrLedgerName,TELRONO_MISCELLANEOUSENTRY.DrLocation,TELRONO_MISCELLANEOUSENTRY.CrLedgerId,TELRONO_MISCELLANEOUSENTRY.CrLedgerName,TELRONO_MISCELLANEOUSENTRY.CrLocation,TELRONO_MISCELLANEOUSENTRY.LedgerAmount,TELRONO_MISCELLANEOUSENTRY.LedgerDebitAmount,TELRONO_MISCELLANEOUSENTRY.LedgerCreditAmount,TELRONO_MISCELLANEOUSENTRY.LedgerRemark,TELRONO_MISCELLANEOUSENTRY.LedgerEntryType from TELRONO_MISCELLANEOUSENTRY where (TELRONO_MISCELLANEOUSENTRY.DrLocation=@Location or TELRONO_MISCELLANEOUSENTRY.CrLocation=@Location) and NULLIF(TELRONO_MISCELLANEOUSENTRY.LedgerEntryNo, '') IS NOT NULL and TELRONO_MISCELLANEOUSENTRY.Status<>'D' and TELRONO_MISCELLANEOUSENTRY.Session=@Session and TELRONO_MISCELLANEOUSENTRY.Firm=@Firm";
 				da = new SqlDataAdapter(selectCommandText9, con);
 				da.SelectCommand.Parameters.AddWithValue("@Location", location);

@@ -138,6 +138,17 @@ namespace ElviRel.Tests
             return form;
         }
 
+        /// <summary>A form opened by LOGIN's own dashboard button or menu item of that name.</summary>
+        public static T Open<T>(LOGIN login, string opener) where T : Form
+        {
+            object control = Ui.Get<object>(login, opener);
+            if (control is Button button)
+                button.PerformClick();
+            else
+                ((ToolStripMenuItem)control).PerformClick();
+            return (T)LOGIN.IsFormAlreadyOpen(typeof(T));
+        }
+
         public static SqlConnection Connect(string database = Database)
         {
             return new SqlConnection(new SqlConnectionStringBuilder { DataSource = Server, InitialCatalog = database, UserID = "sa", Password = SaPassword }.ConnectionString);

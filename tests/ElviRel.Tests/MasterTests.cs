@@ -12,9 +12,7 @@ namespace ElviRel.Tests
         {
             Ui.Run(() =>
             {
-                LOGIN login = Company.Login();
-                Ui.Get<ToolStripMenuItem>(login, "fIRMFINYEARMASTERToolStripMenuItem").PerformClick();
-                FIRMFINYEARMASTER master = (FIRMFINYEARMASTER)LOGIN.IsFormAlreadyOpen(typeof(FIRMFINYEARMASTER));
+                FIRMFINYEARMASTER master = Company.Open<FIRMFINYEARMASTER>(Company.Login(), "fIRMFINYEARMASTERToolStripMenuItem");
                 ComboBox firm = Ui.Get<ComboBox>(master, "cmbFIRM");
                 ToolTip tip = Ui.Get<ToolTip>(master, "tooltip");
 

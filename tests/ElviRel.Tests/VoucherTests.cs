@@ -18,13 +18,6 @@ namespace ElviRel.Tests
             Ui.Raise(text, "OnKeyDown", new KeyEventArgs(Keys.Return));
         }
 
-        static T OpenVoucher<T>(string menu) where T : Form
-        {
-            LOGIN login = Company.Login();
-            Ui.Get<ToolStripMenuItem>(login, menu).PerformClick();
-            return (T)LOGIN.IsFormAlreadyOpen(typeof(T));
-        }
-
         static int Number(object entryNo)
         {
             return Convert.ToInt32(((string)entryNo).Substring(2));
@@ -36,7 +29,7 @@ namespace ElviRel.Tests
             DataTable entries = null;
             Ui.Run(() =>
             {
-                MULTIVOUCHERMULTILEDGERPAYMENT payment = OpenVoucher<MULTIVOUCHERMULTILEDGERPAYMENT>("mULTIPLEVOUCHERMULTILEDGERPAYMENTToolStripMenuItem");
+                MULTIVOUCHERMULTILEDGERPAYMENT payment = Company.Open<MULTIVOUCHERMULTILEDGERPAYMENT>(Company.Login(), "mULTIPLEVOUCHERMULTILEDGERPAYMENTToolStripMenuItem");
                 foreach (string[] line in new[] { new[] { "RAM", "300" }, new[] { "SHYAM", "200" }, new[] { "CASH", "50" } })
                 {
                     PickLedger(payment, "txtDRLEDGERID", line[0]);
@@ -71,7 +64,7 @@ namespace ElviRel.Tests
         {
             Ui.Run(() =>
             {
-                MULTIVOUCHERMULTILEDGERRECEIPT receipt = OpenVoucher<MULTIVOUCHERMULTILEDGERRECEIPT>("mULTIPLEVOUCHERMULTILEDGERRECEIPTToolStripMenuItem");
+                MULTIVOUCHERMULTILEDGERRECEIPT receipt = Company.Open<MULTIVOUCHERMULTILEDGERRECEIPT>(Company.Login(), "mULTIPLEVOUCHERMULTILEDGERRECEIPTToolStripMenuItem");
                 PickLedger(receipt, "txtDRLEDGERID", "CASH");
                 foreach (string[] line in new[] { new[] { "RAM", "150" }, new[] { "SHYAM", "75.50" } })
                 {
@@ -96,7 +89,7 @@ namespace ElviRel.Tests
         {
             Ui.Run(() =>
             {
-                MULTIVOUCHERMULTILEDGERPAYMENT payment = OpenVoucher<MULTIVOUCHERMULTILEDGERPAYMENT>("mULTIPLEVOUCHERMULTILEDGERPAYMENTToolStripMenuItem");
+                MULTIVOUCHERMULTILEDGERPAYMENT payment = Company.Open<MULTIVOUCHERMULTILEDGERPAYMENT>(Company.Login(), "mULTIPLEVOUCHERMULTILEDGERPAYMENTToolStripMenuItem");
                 ToolTip tip = Ui.Get<ToolTip>(payment, "toolTip");
                 Ui.Get<TextBox>(payment, "txtDRLEDGERID").Text = "L-99";
                 Ui.Get<TextBox>(payment, "txtDEBITAMOUNT").Text = "10";
