@@ -477,6 +477,7 @@ namespace ElviRel
             this.sALEENTRYToolStripMenuItem.Enabled = false;
             this.sALEENTRYToolStripMenuItem.Name = "sALEENTRYToolStripMenuItem";
             this.sALEENTRYToolStripMenuItem.Text = "SALE ENTRY";
+            this.sALEENTRYToolStripMenuItem.Click += new System.EventHandler(this.sALEENTRYToolStripMenuItem_Click);
             // 
             // aRRECEIPTToolStripMenuItem
             // 
@@ -653,6 +654,7 @@ namespace ElviRel
             this.btnSALEENTRY.TabIndex = 4;
             this.btnSALEENTRY.Text = "SALE ENTRY";
             this.btnSALEENTRY.UseVisualStyleBackColor = true;
+            this.btnSALEENTRY.Click += new System.EventHandler(this.btnSALEENTRY_Click);
             // 
             // btnARRECEIPT
             // 

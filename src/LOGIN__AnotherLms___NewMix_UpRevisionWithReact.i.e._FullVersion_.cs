@@ -602,7 +602,6 @@ namespace ElviRel
         }
 #endif
 
-#if ABSENT_FORMS
         private void btnSALEENTRY_Click(object sender, EventArgs e)
         {
             SALEENTRY sale = new SALEENTRY();
@@ -617,9 +616,7 @@ namespace ElviRel
                 sale.Focus();
             }
         }
-#endif
 
-#if ABSENT_FORMS
         private void sALEENTRYToolStripMenuItem_Click(object sender, EventArgs e)
         {
             SALEENTRY sale = new SALEENTRY();
@@ -634,7 +631,6 @@ namespace ElviRel
                 sale.Focus();
             }
         }
-#endif
 
 #if ABSENT_FORMS
         private void btnPURCHASEENTRY_Click(object sender, EventArgs e)

@@ -200,7 +200,7 @@ namespace ElviRel
                     // the earlier lines for this reference number still exist. Keep it ahead of
                     // the delete. It is keyed by reference number, machine name, session, sub-firm
                     // and firm, not by grid rows.
-                    cmd = new SqlCommand("SP_MANAGEPRBMQOH", con);
+                    cmd = new SqlCommand("SP_MANAGESRBMQOH", con);
                     cmd.CommandType = CommandType.StoredProcedure;
                     cmd.Parameters.AddWithValue("@Action", "1");
                     cmd.Parameters.AddWithValue("@ReferenceNo", txtREFERENCENO.Text.Trim());
@@ -276,11 +276,10 @@ namespace ElviRel
                         cmd.ExecuteNonQuery();
                         con.Close();
 
-                        // The edit path calls a different stock procedure from the new path
-                        // (SP_MANAGEPRQOH here, SP_MANAGESRQOH there), with the same three row
-                        // values. Item name comes from cell 3, quantity from cell 6 and type from
-                        // cell 21.
-                        cmd = new SqlCommand("SP_MANAGEPRQOH", con);
+                        // The edit path calls the same stock procedure as the new path, with the
+                        // same three row values. Item name comes from cell 3, quantity from cell 6
+                        // and type from cell 21.
+                        cmd = new SqlCommand("SP_MANAGESRQOH", con);
                         cmd.CommandType = CommandType.StoredProcedure;
                         cmd.Parameters.AddWithValue("@Action", "1");
                         cmd.Parameters.AddWithValue("@PARTICULARNAME", dgvITEM.Rows[i].Cells[3].FormattedValue.ToString());
