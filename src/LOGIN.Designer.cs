@@ -471,6 +471,7 @@ namespace ElviRel
             this.pURCHASEENTRYToolStripMenuItem.Enabled = false;
             this.pURCHASEENTRYToolStripMenuItem.Name = "pURCHASEENTRYToolStripMenuItem";
             this.pURCHASEENTRYToolStripMenuItem.Text = "PURCHASE ENTRY";
+            this.pURCHASEENTRYToolStripMenuItem.Click += new System.EventHandler(this.pURCHASEENTRYToolStripMenuItem_Click);
             // 
             // sALEENTRYToolStripMenuItem
             // 
@@ -543,6 +544,7 @@ namespace ElviRel
             this.iSSUEPURCHASEREPORTToolStripMenuItem.Enabled = false;
             this.iSSUEPURCHASEREPORTToolStripMenuItem.Name = "iSSUEPURCHASEREPORTToolStripMenuItem";
             this.iSSUEPURCHASEREPORTToolStripMenuItem.Text = "ISSUE/PURCHASE REPORT";
+            this.iSSUEPURCHASEREPORTToolStripMenuItem.Click += new System.EventHandler(this.iSSUEPURCHASEREPORTToolStripMenuItem_Click);
             // 
             // cDOUTSTANDINGREPORTToolStripMenuItem
             // 
@@ -645,6 +647,7 @@ namespace ElviRel
             this.btnPURCHASEENTRY.TabIndex = 3;
             this.btnPURCHASEENTRY.Text = "PURCHASE ENTRY";
             this.btnPURCHASEENTRY.UseVisualStyleBackColor = true;
+            this.btnPURCHASEENTRY.Click += new System.EventHandler(this.btnPURCHASEENTRY_Click);
             // 
             // btnSALEENTRY
             // 
@@ -694,6 +697,7 @@ namespace ElviRel
             this.btnISSUEPURCHASEREPORT.TabIndex = 8;
             this.btnISSUEPURCHASEREPORT.Text = "ISSUE/PURCHASE REPORT";
             this.btnISSUEPURCHASEREPORT.UseVisualStyleBackColor = true;
+            this.btnISSUEPURCHASEREPORT.Click += new System.EventHandler(this.btnISSUEPURCHASEREPORT_Click);
             // 
             // btnCDOUTSTANDING
             // 

@@ -632,7 +632,6 @@ namespace ElviRel
             }
         }
 
-#if ABSENT_FORMS
         private void btnPURCHASEENTRY_Click(object sender, EventArgs e)
         {
             PURCHASEENTRY purchase = new PURCHASEENTRY();
@@ -647,9 +646,7 @@ namespace ElviRel
                 purchase.Focus();
             }
         }
-#endif
 
-#if ABSENT_FORMS
         private void pURCHASEENTRYToolStripMenuItem_Click(object sender, EventArgs e)
         {
             PURCHASEENTRY purchase = new PURCHASEENTRY();
@@ -664,9 +661,7 @@ namespace ElviRel
                 purchase.Focus();
             }
         }
-#endif
 
-#if ABSENT_FORMS
         private void btnISSUEPURCHASEREPORT_Click(object sender, EventArgs e)
         {
             PURCHASEREPORT pi = new PURCHASEREPORT();
@@ -681,7 +676,6 @@ namespace ElviRel
                 pi.Focus();
             }
         }
-#endif
 
 #if ABSENT_FORMS
         private void cREATEUSERToolStripMenuItem_Click(object sender, EventArgs e)
@@ -717,7 +711,6 @@ namespace ElviRel
         }
 #endif
 
-#if ABSENT_FORMS
         private void iSSUEPURCHASEREPORTToolStripMenuItem_Click(object sender, EventArgs e)
         {
             PURCHASEREPORT ms = new PURCHASEREPORT();
@@ -732,7 +725,6 @@ namespace ElviRel
                 ms.Focus();
             }
         }
-#endif
 
 #if ABSENT_FORMS
         private void cREATEPRODUCTToolStripMenuItem_Click(object sender, EventArgs e)

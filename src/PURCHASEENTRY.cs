@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 namespace ElviRel
 {
-	public class PURCHASEENTRY : System.Windows.Forms.Form
+	public partial class PURCHASEENTRY : System.Windows.Forms.Form
 	{
 		private SqlConnection con;
 		private SqlDataAdapter da;

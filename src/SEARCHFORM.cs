@@ -43,6 +43,19 @@ namespace ElviRel
             BINDSEARCH();
         }
 
+        /// <summary>
+        /// Called through PURCHASEREPORT's delPassPGB before the form is shown: the help text, the
+        /// session and the organisation.
+        /// </summary>
+        public void TXTPSDATA(string strhelp, string ssn, string fm)
+        {
+            helptext = strhelp;
+            session = ssn;
+            organization = fm;
+            this.Text = strhelp;
+            BINDSEARCH();
+        }
+
         private void BINDSEARCH()
         {
             try
@@ -58,15 +71,30 @@ namespace ElviRel
                         cmd.Parameters.AddWithValue("@SubFirm", subfirm.Text.Trim());
                         cmd.Parameters.AddWithValue("@Firm", organization);
                         break;
+                    case "Purchase Profile":
+                        cmd.CommandText = "select distinct TH_No as [REFERENCE NO],TH_Date as [DATE],TH_BillToId as [PARTY ID],TH_InwardInvoiceNo as [INVOICE NO],TH_Remark as [REMARK] from PCSNP_TRIPHISTORY where TH_Type=@TH_Type and TH_THStatus<>@TH_THStatus and Session=@Session and SubFirm=@SubFirm and Firm=@Firm order by TH_No";
+                        cmd.Parameters.AddWithValue("@TH_Type", "PURCHASE");
+                        cmd.Parameters.AddWithValue("@TH_THStatus", "D");
+                        cmd.Parameters.AddWithValue("@Session", session);
+                        cmd.Parameters.AddWithValue("@SubFirm", subfirm.Text.Trim());
+                        cmd.Parameters.AddWithValue("@Firm", organization);
+                        break;
+                    case "PE Particular Profile":
+                        cmd.CommandText = "select PRODUCTNAME as [PARTICULAR],HSN,MRP,PURRATE as [RATE],PURTAX as [TAX],QOH,TYPE from PCSNP_PRODUCTMASTER order by PRODUCTNAME";
+                        break;
                     case "SE Particular Profile":
                         cmd.CommandText = "select PRODUCTNAME as [PARTICULAR],HSN,MRP,SALERATE as [RATE],TAX,QOH,TYPE from PCSNP_PRODUCTMASTER order by PRODUCTNAME";
                         break;
                     case "SE Supplier Profile":
+                    case "Issue Purchase From Party":
+                    case "Issue Purchase To Party":
                         cmd.CommandText = "select PartyId as [PARTY ID],PartyName as [PARTY NAME],GroupType as [GROUP],LedgerLocation as [LOCATION] from PCSNP_PARTYMASTER where Status=@Status order by PartyName";
                         cmd.Parameters.AddWithValue("@Status", "Active");
                         break;
                     case "SE Vehicle Profile":
                     case "PE Vehicle Profile":
+                    case "Issue Purchase From Profile Vehicle":
+                    case "Issue Purchase To Profile Vehicle":
                         cmd.CommandText = "select VEHICLENO as [VEHICLE NO],VEHICLETYPE as [TYPE],VEHICLEOWNER as [OWNER] from PCSNP_VEHICLEMASTER order by VEHICLENO";
                         break;
                     default:
@@ -165,6 +193,13 @@ namespace ElviRel
                     case "Sale Profile":
                         SALEPROFILE(value);
                         break;
+                    case "Purchase Profile":
+                        PURCHASEPROFILE(value);
+                        break;
+                    case "PE Particular Profile":
+                        ((PURCHASEENTRY)caller).cmbPARTICULAR.Text = value;
+                        ((PURCHASEENTRY)caller).cmbPARTICULAR.Focus();
+                        break;
                     case "SE Particular Profile":
                         ((SALEENTRY)caller).cmbPARTICULAR.Text = value;
                         ((SALEENTRY)caller).cmbPARTICULAR.Focus();
@@ -178,6 +213,22 @@ namespace ElviRel
                         {
                             ((SALEENTRY)caller).txtVEHICLENO.Text = value;
                         }
+                        else if (caller is PURCHASEENTRY)
+                        {
+                            ((PURCHASEENTRY)caller).txtVEHICLENO.Text = value;
+                        }
+                        break;
+                    case "Issue Purchase From Party":
+                        ((PURCHASEREPORT)caller).PassFromVP(value);
+                        break;
+                    case "Issue Purchase To Party":
+                        ((PURCHASEREPORT)caller).PassToVP(value);
+                        break;
+                    case "Issue Purchase From Profile Vehicle":
+                        ((PURCHASEREPORT)caller).PassFromVNo(value);
+                        break;
+                    case "Issue Purchase To Profile Vehicle":
+                        ((PURCHASEREPORT)caller).PassToVNo(value);
                         break;
                 }
                 this.Close();
@@ -232,6 +283,46 @@ namespace ElviRel
             sale.dgvITEM.DataSource = null;
             sale.dgvITEM.Rows.Clear();
             sale.dgvITEM.DataSource = lines;
+        }
+
+        /// <summary>
+        /// Loads a saved purchase into the purchase entry, as SALEPROFILE does a sale, with its
+        /// supplier's invoice number.
+        /// </summary>
+        private void PURCHASEPROFILE(string referenceno)
+        {
+            PURCHASEENTRY purchase = (PURCHASEENTRY)caller;
+            string query = "select TH_Date,TH_InwardInvoiceNo,TH_BillToId,TH_FPartyId,TH_FPartyName,TH_FLocation,TH_Remark,TH_ISLEDGER,TH_SNO,TH_VehicleNo as TH_VEHICLENO,TH_PARTICULAR,TH_MRP,TH_RATE,TH_QUANTITY,TH_DISCPER,TH_DISCAMT,TH_AMOUNT,TH_TAXCODE,TH_TAXPER,TH_TAXAMT,TH_NONTAXAMT,TH_TAX,TH_SGSTPER,TH_SGSTAMT,TH_CGSTPER,TH_CGSTAMT,TH_CESSPER,TH_CESSAMT,TH_TripType as TH_TripTYPE from PCSNP_TRIPHISTORY where TH_No=@TH_No and TH_Type=@TH_Type and TH_THStatus<>@TH_THStatus and Session=@Session and SubFirm=@SubFirm and Firm=@Firm order by TH_ID";
+            da = new SqlDataAdapter(query, con);
+            da.SelectCommand.Parameters.AddWithValue("@TH_No", referenceno);
+            da.SelectCommand.Parameters.AddWithValue("@TH_Type", "PURCHASE");
+            da.SelectCommand.Parameters.AddWithValue("@TH_THStatus", "D");
+            da.SelectCommand.Parameters.AddWithValue("@Session", session);
+            da.SelectCommand.Parameters.AddWithValue("@SubFirm", subfirm.Text.Trim());
+            da.SelectCommand.Parameters.AddWithValue("@Firm", organization);
+            DataTable lines = new DataTable();
+            da.Fill(lines);
+            if (lines.Rows.Count == 0)
+                return;
+            DataRow head = lines.Rows[0];
+            purchase.txtREFERENCENO.Text = referenceno;
+            purchase.dateINVOICE.Value = Convert.ToDateTime(head["TH_Date"]);
+            // The supplier id fills the supplier's name, location and balance through its
+            // TextChanged.
+            purchase.txtSUPPLIERID.Text = head["TH_BillToId"].ToString();
+            purchase.txtINVOICENO.Text = head["TH_InwardInvoiceNo"].ToString();
+            purchase.txtDRLEDGERID.Text = head["TH_FPartyId"].ToString();
+            purchase.txtDRLEDGERNAME.Text = head["TH_FPartyName"].ToString();
+            purchase.cmbLocation.Text = head["TH_FLocation"].ToString();
+            purchase.txtREMARK.Text = head["TH_Remark"].ToString();
+            purchase.chkISLEDGER.Checked = Convert.ToBoolean(head["TH_ISLEDGER"]);
+            foreach (string column in new[] { "TH_Date", "TH_InwardInvoiceNo", "TH_BillToId", "TH_FPartyId", "TH_FPartyName", "TH_FLocation", "TH_Remark", "TH_ISLEDGER" })
+            {
+                lines.Columns.Remove(column);
+            }
+            purchase.dgvITEM.DataSource = null;
+            purchase.dgvITEM.Rows.Clear();
+            purchase.dgvITEM.DataSource = lines;
         }
     }
 }

@@ -129,15 +129,6 @@ namespace ElviRel.Tests
             return login;
         }
 
-        /// <summary>A form opened from LOGIN as LOGIN's openers do: owned by it, shown.</summary>
-        public static T Open<T>(LOGIN login) where T : Form, new()
-        {
-            T form = new T();
-            form.Owner = login;
-            form.Show();
-            return form;
-        }
-
         /// <summary>A form opened by LOGIN's own dashboard button or menu item of that name.</summary>
         public static T Open<T>(LOGIN login, string opener) where T : Form
         {
