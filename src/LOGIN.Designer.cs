@@ -905,6 +905,7 @@ namespace ElviRel
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "ElviRel-TELRONO TECH";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.LOGIN_FormClosing);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.LOGIN_KeyDown);
             this.Load += new System.EventHandler(this.LOGIN_Load);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();

@@ -144,7 +144,7 @@ namespace ElviRel
 
 
                             btnSALEENTRY.Enabled = Boolean.Parse(row["IsTrue"].ToString());
-                            sALEENTRYToolStripMenuItem.ShortcutKeys = Keys.F1 | Keys.Control;
+                            sALEENTRYToolStripMenuItem.ShortcutKeys = Keys.F2 | Keys.Control;
                         }
                         if (row["MenuName"].ToString().Equals("RECEIPT VOUCHER"))
                         {
@@ -152,7 +152,7 @@ namespace ElviRel
 
 
                             btnARRECEIPT.Enabled = Boolean.Parse(row["IsTrue"].ToString());
-                            aRRECEIPTToolStripMenuItem.ShortcutKeys = Keys.F2 | Keys.Control; 
+                            aRRECEIPTToolStripMenuItem.ShortcutKeys = Keys.F3 | Keys.Control; 
                         }
                         if (row["MenuName"].ToString().Equals("PAYMENT VOUCHER"))
                         {
@@ -160,7 +160,7 @@ namespace ElviRel
 
 
                             btnASPAYMENT.Enabled = Boolean.Parse(row["IsTrue"].ToString());
-                            aSPAYMENTToolStripMenuItem.ShortcutKeys = Keys.F3 | Keys.Control;
+                            aSPAYMENTToolStripMenuItem.ShortcutKeys = Keys.F4 | Keys.Control;
                         }
                         if (row["MenuName"].ToString().Equals("CONTRA VOUCHER"))
                         {
@@ -168,17 +168,17 @@ namespace ElviRel
 
 
                             btnCONTRAVOUCHER.Enabled = Boolean.Parse(row["IsTrue"].ToString());
-                            cONTRAVOUCHERToolStripMenuItem.ShortcutKeys = Keys.F4 | Keys.Control;
+                            cONTRAVOUCHERToolStripMenuItem.ShortcutKeys = Keys.F5 | Keys.Control;
                         }
                         if (row["MenuName"].ToString().Equals("MULTI VOUCHER - MULTI LEDGER PAYMENT"))
                         {
                         mULTIPLEVOUCHERMULTILEDGERPAYMENTToolStripMenuItem.Enabled = Boolean.Parse(row["IsTrue"].ToString());
-                        mULTIPLEVOUCHERMULTILEDGERPAYMENTToolStripMenuItem.ShortcutKeys = Keys.Control;
+                        mULTIPLEVOUCHERMULTILEDGERPAYMENTToolStripMenuItem.ShortcutKeys = Keys.None;
                         }
                         if (row["MenuName"].ToString().Equals("WORK ORDER ENTRY"))
                         {
                         wORKORDERENTRYToolStripMenuItem.Enabled = Boolean.Parse(row["IsTrue"].ToString());
-                        wORKORDERENTRYToolStripMenuItem.ShortcutKeys = Keys.Control;
+                        wORKORDERENTRYToolStripMenuItem.ShortcutKeys = Keys.None;
                         }
                         if (row["MenuName"].ToString().Equals("ISSUE/PURCHASE REPORT"))
                         {
@@ -248,7 +248,6 @@ namespace ElviRel
             txtUID.Focus();
         }
 
-#if ABSENT_FORMS
         private void LOGIN_KeyDown(object sender, KeyEventArgs e)
         {
             // The form's KeyDown sees keys pressed in child controls only when the form previews
@@ -261,6 +260,7 @@ namespace ElviRel
                e.SuppressKeyPress=true;
                this.SelectNextControl(this.ActiveControl, true, true, true, true);
             }
+#if ABSENT_FORMS
             if (e.KeyCode == Keys.F11)
             {
                 // The title bar text doubles as the logged-out marker, because logout sets it back
@@ -289,6 +289,7 @@ namespace ElviRel
                     }
                 }
             }
+#endif
             if (e.Alt && e.KeyCode == Keys.L)
             {
                 // Clears the Logged flag for rows stored under either the plain id or its
@@ -325,7 +326,6 @@ namespace ElviRel
                 txtUID.Focus();
             }
         }
-#endif
 
 #if ABSENT_FORMS
         private void cOMPANYMODIFICATIONToolStripMenuItem_Click(object sender, EventArgs e)

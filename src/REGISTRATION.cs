@@ -213,6 +213,7 @@ namespace ElviRel
                                 gcmd.ExecuteNonQuery();
                                 oconn.Close();
                                 MessageBox.Show("Registered Successfully");
+                                ((LOGIN)Owner).Enabled = true;
                                 ((LOGIN)Owner).Close();
                             }
                             else
@@ -287,6 +288,7 @@ namespace ElviRel
         /// </summary>
         private void btnClose_Click(object sender, EventArgs e)
         {
+            ((LOGIN)Owner).Enabled = true;
             ((LOGIN)Owner).Close();
         }
     }

@@ -305,7 +305,7 @@ namespace ElviRel
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(90, 19);
             this.label4.TabIndex = 303;
-            this.label4.Text = "PARTY (F2)";
+            this.label4.Text = "PARTY";
             // 
             // txtSUPPLIERID
             // 

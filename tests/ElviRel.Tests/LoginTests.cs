@@ -66,6 +66,7 @@ namespace ElviRel.Tests
                     Assert.True(Ui.Get<ToolStripMenuItem>(login, "mULTIPLEVOUCHERMULTILEDGERPAYMENTToolStripMenuItem").Enabled);
                     Assert.False(Ui.Get<ToolStripMenuItem>(login, "sALEENTRYToolStripMenuItem").Enabled);
                     Assert.False(Ui.Get<Button>(login, "btnSALEENTRY").Enabled);
+                    Assert.Equal(Keys.F2 | Keys.Control, Ui.Get<ToolStripMenuItem>(login, "sALEENTRYToolStripMenuItem").ShortcutKeys);
                     Assert.True(Ui.Get<ToolStripMenuItem>(login, "pURCHASEENTRYToolStripMenuItem").Enabled);
                     Assert.True(Ui.Get<Button>(login, "btnSETTLEMENTREPORT").Enabled);
                     Assert.False(Ui.Get<Button>(login, "btnCDOUTSTANDING").Enabled);
@@ -140,7 +141,8 @@ namespace ElviRel.Tests
                         Ui.Click(registration, "btnOK");
                         Assert.Single(Ui.Messages);
                         Assert.False(login.Enabled);
-                        registration.Close();
+                        Ui.Click(registration, "btnClose");
+                        Assert.True(login.IsDisposed);
                     }
                 });
                 Assert.Equal(status, Company.Scalar("select Status from AUTOENROLL"));
