@@ -22,6 +22,7 @@ namespace ElviRel
                 int num = 0;
                 // Reset on each call so a match from an earlier line item is never reused.
                 this.prowindex = -1;
+                this.cessamt = 0.0;
                 // A row matches when particular, MRP, rate and type all agree. MRP and rate are
                 // compared at two decimals, so 10.004 and 10.00 match. The loop does not stop at
                 // the first match, so the last matching row wins. An empty or non-numeric MRP or
@@ -103,7 +104,7 @@ namespace ElviRel
                                     // gives 1180 / 118 × 100 = 1000 taxable and 180 tax.
                                     this.calTaxAmt = (this.total / (100.0 + this.vat + this.cessper)) * 100.0;
                                     this.calVAT = (this.calTaxAmt * this.vat) / 100.0;
-                                    this.cessamt = (this.total * this.cessper) / 100.0;
+                                    this.cessamt = (this.calTaxAmt * this.cessper) / 100.0;
                                 }
                             }
                             if (this.taxon == "On Discounted Value")
@@ -297,7 +298,7 @@ namespace ElviRel
                                 {
                                     this.calTaxAmt = (this.total / (100.0 + this.vat + this.cessper)) * 100.0;
                                     this.calVAT = (this.calTaxAmt * this.vat) / 100.0;
-                                    this.cessamt = (this.total * this.cessper) / 100.0;
+                                    this.cessamt = (this.calTaxAmt * this.cessper) / 100.0;
                                 }
                             }
                             if (this.taxon == "On Discounted Value")
@@ -466,7 +467,7 @@ namespace ElviRel
                                 {
                                     this.calTaxAmt = (this.total / (100.0 + this.vat + this.cessper)) * 100.0;
                                     this.calVAT = (this.calTaxAmt * this.vat) / 100.0;
-                                    this.cessamt = (this.total * this.cessper) / 100.0;
+                                    this.cessamt = (this.calTaxAmt * this.cessper) / 100.0;
                                 }
                             }
                             if (this.taxon == "On Discounted Value")
@@ -628,7 +629,7 @@ namespace ElviRel
                                 {
                                     this.calTaxAmt = (this.total / (100.0 + this.vat + this.cessper)) * 100.0;
                                     this.calVAT = (this.calTaxAmt * this.vat) / 100.0;
-                                    this.cessamt = (this.total * this.cessper) / 100.0;
+                                    this.cessamt = (this.calTaxAmt * this.cessper) / 100.0;
                                 }
                             }
                             if (this.taxon == "On Discounted Value")
@@ -785,7 +786,7 @@ namespace ElviRel
                             {
                                 this.calTaxAmt = (this.total / (100.0 + this.vat + this.cessper)) * 100.0;
                                 this.calVAT = (this.calTaxAmt * this.vat) / 100.0;
-                                this.cessamt = (this.total * this.cessper) / 100.0;
+                                this.cessamt = (this.calTaxAmt * this.cessper) / 100.0;
                             }
                         }
                         if (this.taxon == "On Discounted Value")
