@@ -1,5 +1,6 @@
 using System;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Drawing.Drawing2D;
 using System.Timers;
 using System.Windows.Forms;
@@ -13,10 +14,10 @@ namespace ElviRel
 #if ABSENT_FORMS
         private void cONTRAVOUCHERToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // A new CONTRAVOUCHER is built on every click. It is shown only when IsFormAlreadyOpen
+            // An open CONTRAVOUCHER is reused. A new one is built and shown only when IsFormAlreadyOpen
             // finds no open form of that type. Owner = this keeps it above the main window and
             // minimizes and closes it along with the main window.
-            CONTRAVOUCHER cONTRAVOUCHER = new CONTRAVOUCHER();
+            CONTRAVOUCHER cONTRAVOUCHER = Application.OpenForms.OfType<CONTRAVOUCHER>().FirstOrDefault() ?? new CONTRAVOUCHER();
             if (IsFormAlreadyOpen(typeof(CONTRAVOUCHER)) != null)
             {
                 cONTRAVOUCHER.BringToFront();
@@ -34,7 +35,7 @@ namespace ElviRel
         private void btnCONTRAVOUCHER_Click(object sender, EventArgs e)
         {
             // Same open-once pattern as the CONTRAVOUCHER menu item, which opens the same screen.
-            CONTRAVOUCHER cONTRAVOUCHER = new CONTRAVOUCHER();
+            CONTRAVOUCHER cONTRAVOUCHER = Application.OpenForms.OfType<CONTRAVOUCHER>().FirstOrDefault() ?? new CONTRAVOUCHER();
             if (IsFormAlreadyOpen(typeof(CONTRAVOUCHER)) != null)
             {
                 cONTRAVOUCHER.BringToFront();
@@ -53,7 +54,7 @@ namespace ElviRel
         {
             // Opens SETHEADERFOOTER only when none is open. The menu item below follows the same
             // steps.
-            SETHEADERFOOTER sETHEADERFOOTER = new SETHEADERFOOTER();
+            SETHEADERFOOTER sETHEADERFOOTER = Application.OpenForms.OfType<SETHEADERFOOTER>().FirstOrDefault() ?? new SETHEADERFOOTER();
             if (IsFormAlreadyOpen(typeof(SETHEADERFOOTER)) != null)
             {
                 sETHEADERFOOTER.BringToFront();
@@ -70,7 +71,7 @@ namespace ElviRel
 #if ABSENT_FORMS
         private void sETHEADERFOOTERToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SETHEADERFOOTER sETHEADERFOOTER = new SETHEADERFOOTER();
+            SETHEADERFOOTER sETHEADERFOOTER = Application.OpenForms.OfType<SETHEADERFOOTER>().FirstOrDefault() ?? new SETHEADERFOOTER();
             if (IsFormAlreadyOpen(typeof(SETHEADERFOOTER)) != null)
             {
                 sETHEADERFOOTER.BringToFront();
@@ -88,7 +89,7 @@ namespace ElviRel
         private void btnGROUPMASTER_Click(object sender, EventArgs e)
         {
             // Opens CREATEGROUP only when none is open, owned by this window.
-            CREATEGROUP cREATEGROUP = new CREATEGROUP();
+            CREATEGROUP cREATEGROUP = Application.OpenForms.OfType<CREATEGROUP>().FirstOrDefault() ?? new CREATEGROUP();
             if (IsFormAlreadyOpen(typeof(CREATEGROUP)) != null)
             {
                 cREATEGROUP.BringToFront();
@@ -105,7 +106,7 @@ namespace ElviRel
 #if ABSENT_FORMS
         private void gROUPMASTERoolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CREATEGROUP cREATEGROUP = new CREATEGROUP();
+            CREATEGROUP cREATEGROUP = Application.OpenForms.OfType<CREATEGROUP>().FirstOrDefault() ?? new CREATEGROUP();
             if (IsFormAlreadyOpen(typeof(CREATEGROUP)) != null)
             {
                 cREATEGROUP.BringToFront();
@@ -123,7 +124,7 @@ namespace ElviRel
         {
             // Opens ALLLEDGEROUTSTANDINGFORM only when none is open. The menu item shares these
             // steps.
-            ALLLEDGEROUTSTANDINGFORM aLLLEDGEROUTSTANDINGFORM = new ALLLEDGEROUTSTANDINGFORM();
+            ALLLEDGEROUTSTANDINGFORM aLLLEDGEROUTSTANDINGFORM = Application.OpenForms.OfType<ALLLEDGEROUTSTANDINGFORM>().FirstOrDefault() ?? new ALLLEDGEROUTSTANDINGFORM();
             if (IsFormAlreadyOpen(typeof(ALLLEDGEROUTSTANDINGFORM)) != null)
             {
                 aLLLEDGEROUTSTANDINGFORM.BringToFront();
@@ -138,7 +139,7 @@ namespace ElviRel
 
         private void cDOUTSTANDINGREPORTToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ALLLEDGEROUTSTANDINGFORM aLLLEDGEROUTSTANDINGFORM = new ALLLEDGEROUTSTANDINGFORM();
+            ALLLEDGEROUTSTANDINGFORM aLLLEDGEROUTSTANDINGFORM = Application.OpenForms.OfType<ALLLEDGEROUTSTANDINGFORM>().FirstOrDefault() ?? new ALLLEDGEROUTSTANDINGFORM();
             if (IsFormAlreadyOpen(typeof(ALLLEDGEROUTSTANDINGFORM)) != null)
             {
                 aLLLEDGEROUTSTANDINGFORM.BringToFront();
@@ -154,7 +155,7 @@ namespace ElviRel
         private void btnLOCATIONLEDGER_Click(object sender, EventArgs e)
         {
             // Opens LOCATIONLEDGERREPORTFORM only when none is open, owned by this window.
-            LOCATIONLEDGERREPORTFORM lOCATIONLEDGERREPORTFORM = new LOCATIONLEDGERREPORTFORM();
+            LOCATIONLEDGERREPORTFORM lOCATIONLEDGERREPORTFORM = Application.OpenForms.OfType<LOCATIONLEDGERREPORTFORM>().FirstOrDefault() ?? new LOCATIONLEDGERREPORTFORM();
             if (IsFormAlreadyOpen(typeof(LOCATIONLEDGERREPORTFORM)) != null)
             {
                 lOCATIONLEDGERREPORTFORM.BringToFront();
@@ -170,7 +171,7 @@ namespace ElviRel
         private void btnSETTLEMENTREPORT_Click(object sender, EventArgs e)
         {
             // Opens SETTLEMENTREPORT only when none is open. The menu item repeats this.
-            SETTLEMENTREPORT sETTLEMENTREPORT = new SETTLEMENTREPORT();
+            SETTLEMENTREPORT sETTLEMENTREPORT = Application.OpenForms.OfType<SETTLEMENTREPORT>().FirstOrDefault() ?? new SETTLEMENTREPORT();
             if (IsFormAlreadyOpen(typeof(SETTLEMENTREPORT)) != null)
             {
                 sETTLEMENTREPORT.BringToFront();
@@ -185,7 +186,7 @@ namespace ElviRel
 
         private void sETTLEMENTREPORTToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SETTLEMENTREPORT sETTLEMENTREPORT = new SETTLEMENTREPORT();
+            SETTLEMENTREPORT sETTLEMENTREPORT = Application.OpenForms.OfType<SETTLEMENTREPORT>().FirstOrDefault() ?? new SETTLEMENTREPORT();
             if (IsFormAlreadyOpen(typeof(SETTLEMENTREPORT)) != null)
             {
                 sETTLEMENTREPORT.BringToFront();
@@ -202,7 +203,7 @@ namespace ElviRel
         private void btnRECEIPTINPAYMENTOUTREPORT_Click(object sender, EventArgs e)
         {
             // Opens RECEIPTINPAYMENTOUTREPORT only when none is open. The menu item repeats this.
-            RECEIPTINPAYMENTOUTREPORT rECEIPTINPAYMENTOUTREPORT = new RECEIPTINPAYMENTOUTREPORT();
+            RECEIPTINPAYMENTOUTREPORT rECEIPTINPAYMENTOUTREPORT = Application.OpenForms.OfType<RECEIPTINPAYMENTOUTREPORT>().FirstOrDefault() ?? new RECEIPTINPAYMENTOUTREPORT();
             if (IsFormAlreadyOpen(typeof(RECEIPTINPAYMENTOUTREPORT)) != null)
             {
                 rECEIPTINPAYMENTOUTREPORT.BringToFront();
@@ -271,12 +272,12 @@ namespace ElviRel
             }
             catch (SqlException ex)
             {
-                ex.ToString();
+                MessageBox.Show(ex.Message);
 
             }
             catch (Exception ex)
             {
-                ex.ToString(); ;
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -310,11 +311,11 @@ namespace ElviRel
             }
             catch (SqlException ex)
             {
-                ex.ToString();
+                MessageBox.Show(ex.Message);
             }
             catch (Exception ex)
             {
-                ex.ToString();
+                MessageBox.Show(ex.Message);
             }
             finally
             {
