@@ -280,7 +280,7 @@ namespace ElviRel
                 txtDRLEDGERID.Focus();
                 txtDRLEDGERID.Select(0, txtDRLEDGERID.Text.Trim().ToString().Length);
             }
-            else if (string.IsNullOrEmpty(txtDEBITAMOUNT.Text.Trim()))
+            else if (string.IsNullOrEmpty(txtDEBITAMOUNT.Text.Trim()) || txtDEBITAMOUNT.Text.Trim().Equals("."))
             {
                 toolTip.ToolTipTitle = "EMPTY";
                 toolTip.Show("AMOUNT SHOULDN'T EMPTY", txtDEBITAMOUNT);
@@ -366,13 +366,13 @@ namespace ElviRel
 
         /// <summary>
         /// Asks GETCURRPAYMENTSERIES for the next payment number for this session, sub-firm (combo
-        /// text) and firm. paymentno is not cleared first, so after a failed call it still holds
-        /// whatever value it had before.
+        /// text) and firm. paymentno is cleared first, so after a failed call it is empty.
         /// </summary>
         private void GETCURRPAYMENTSERIESBIND()
         {
             try
             {
+                paymentno = "";
                 cmd = new SqlCommand("GETCURRPAYMENTSERIES", con);
                 cmd.CommandType = CommandType.StoredProcedure;
                 cmd.Parameters.AddWithValue("@Transaction_Description", "Payment");
@@ -1322,7 +1322,7 @@ namespace ElviRel
         {
             // Column 0 is the REMOVE image column. The total is recomputed because the removed
             // row's amount no longer counts.
-            if (e.ColumnIndex == 0)
+            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
             {
                 dgvLEDGERINFO.Rows.RemoveAt(e.RowIndex);
                 CALCULATEDEBITCREDITAMOUNT();
