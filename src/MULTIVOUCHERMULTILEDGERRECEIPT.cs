@@ -257,7 +257,7 @@ namespace ElviRel
                 txtCRLEDGERID.Select(0, txtCRLEDGERID.Text.Trim().ToString().Length);
                 return;
             }
-            else if (string.IsNullOrEmpty(txtCREDITAMOUNT.Text.Trim()))
+            else if (string.IsNullOrEmpty(txtCREDITAMOUNT.Text.Trim()) || txtCREDITAMOUNT.Text.Trim().Equals("."))
             {
                 toolTip.ToolTipTitle = "EMPTY";
                 toolTip.Show("AMOUNT SHOULDN'T EMPTY", this.txtCREDITAMOUNT);
@@ -297,12 +297,13 @@ namespace ElviRel
 
         /// <summary>
         /// Writes the number returned by GETCURRRECEIPTSERIES into receiptno. On an error it shows
-        /// a message and leaves receiptno as it was.
+        /// a message and leaves receiptno empty.
         /// </summary>
         private void GETCURRRECEIPTSERIESBIND()
         {
             try
             {
+                receiptno = "";
                 cmd = new SqlCommand("GETCURRRECEIPTSERIES", con);
                 cmd.CommandType = CommandType.StoredProcedure;
                 cmd.Parameters.AddWithValue("@Transaction_Description", "Receipt");                 cmd.Parameters.AddWithValue("@Session", session);                 cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
@@ -1220,7 +1221,7 @@ namespace ElviRel
         /// </summary>
         private void dgvLEDGERINFO_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == 0)
+            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
             {
                 dgvLEDGERINFO.Rows.RemoveAt(e.RowIndex);
                 CALCULATEDEBITCREDITAMOUNT();
