@@ -27,9 +27,9 @@ namespace ElviRel
             cmbLocation.Text = "";
             txtREMARK.Text = "";
 
-            // The round trip through a dd-MM-yyyy string drops the time of day, leaving today's
-            // date in that format.
-            dateINVOICE.Text = Convert.ToDateTime(DateTime.Now.ToString("dd-MM-yyyy")).ToString("dd-MM-yyyy");
+            // Taking the date alone drops the time of day, leaving today's date in dd-MM-yyyy
+            // format.
+            dateINVOICE.Text = DateTime.Now.Date.ToString("dd-MM-yyyy");
             txtTOTQTY.Text = "";
             txtTAXAMT.Text = "";
             txtNONTAXAMT.Text = "";
@@ -182,9 +182,8 @@ namespace ElviRel
                         if (dialogResult == DialogResult.Yes)
                         {
                             // Voiding takes three steps. The stored procedure runs first, then the
-                            // trip history is updated, then the ledger entries. Each step opens
-                            // and closes the connection by itself, so each one is committed
-                            // separately. If a later step throws, the earlier steps stay applied
+                            // trip history is updated, then the ledger entries. The steps share one
+                            // transaction, so if a later step throws, none of them stays applied
                             // and the catch only shows the message.
                             cmd = new SqlCommand("SP_MANAGEPRBMQOH", con);
                             cmd.CommandType = CommandType.StoredProcedure;
@@ -195,12 +194,13 @@ namespace ElviRel
                             cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                             cmd.Parameters.AddWithValue("@Firm", organization);
                             con.Open();
+                            SqlTransaction tran = con.BeginTransaction();
+                            cmd.Transaction = tran;
                             cmd.ExecuteNonQuery();
-                            con.Close();
 
                             //update PCSNP_TRIPHISTORY
                             string SQLCMD = "update PCSNP_TRIPHISTORY set TH_THStatus=@TH_THStatus,TH_CUid=@TH_CUid where TH_No=@TH_No and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
-                            cmd = new SqlCommand(SQLCMD, con);
+                            cmd = new SqlCommand(SQLCMD, con, tran);
                             // "D" marks the trip as voided instead of removing the row. The same
                             // status value is what GETPARTYADVBAL filters out.
                             cmd.Parameters.AddWithValue("@TH_THStatus", "D");
@@ -209,21 +209,19 @@ namespace ElviRel
                             cmd.Parameters.AddWithValue("@Session", session);
                             cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                             cmd.Parameters.AddWithValue("@Firm", organization);
-                            con.Open();
                             cmd.ExecuteNonQuery();
-                            con.Close();
 
                             //update PCSNP_MISCELLANEOUSENTRY
                             string SQLCMD1 = "update PCSNP_MISCELLANEOUSENTRY set Status=@Status,CUid=@CUid where LedgerEntryNo=@LedgerEntryNo and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
-                            cmd = new SqlCommand(SQLCMD1, con);
+                            cmd = new SqlCommand(SQLCMD1, con, tran);
                             cmd.Parameters.AddWithValue("@Status", "D");
                             cmd.Parameters.AddWithValue("@CUid", buid);
                             cmd.Parameters.AddWithValue("@LedgerEntryNo", txtREFERENCENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@Session", session);
                             cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                             cmd.Parameters.AddWithValue("@Firm", organization);
-                            con.Open();
                             cmd.ExecuteNonQuery();
+                            tran.Commit();
                             con.Close();
 
                             MessageBox.Show("PURCHASE ENTRY DELETED SUCCESSFULLY");
@@ -449,7 +447,7 @@ namespace ElviRel
         /// </summary>
         private void dgvITEM_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == 0)
+            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
             {
                 dgvITEM.Rows.RemoveAt(e.RowIndex);
                 count = 1;
@@ -740,7 +738,7 @@ namespace ElviRel
             cmbLocation.Text = "";
             txtREMARK.Text = "";
 
-            dateINVOICE.Text = Convert.ToDateTime(DateTime.Now.ToString("dd-MM-yyyy")).ToString("dd-MM-yyyy");
+            dateINVOICE.Text = DateTime.Now.Date.ToString("dd-MM-yyyy");
             txtTOTQTY.Text = "";
             txtTAXAMT.Text = "";
             txtNONTAXAMT.Text = "";
@@ -778,7 +776,7 @@ namespace ElviRel
             txtSUPPLIERID.Text = "";
             txtREMARK.Text = "";
 
-            dateINVOICE.Text = Convert.ToDateTime(DateTime.Now.ToString("dd-MM-yyyy")).ToString("dd-MM-yyyy");
+            dateINVOICE.Text = DateTime.Now.Date.ToString("dd-MM-yyyy");
             txtTOTQTY.Text = "";
             txtTAXAMT.Text = "";
             txtNONTAXAMT.Text = "";
