@@ -126,6 +126,7 @@ namespace ElviRel
                         // These results are fields, reset on each call so that a branch which does
                         // not set one leaves zero rather than an earlier line's value.
                         gettt = 0;
+                        cessamt = 0;
                         calTaxAmt = 0;
                         nontax = 0;
                         calVAT = 0;
@@ -155,15 +156,13 @@ namespace ElviRel
 
                                 // Inclusive: the amount already holds tax and cess, so the taxable
                                 // part is backed out. Example: total 1190, vat 18 and cessper 1
-                                // give 1190 / 119 * 100 = 1000, and tax 180.
+                                // give 1190 / 119 * 100 = 1000, tax 180 and cess 10.
                                 if (stax == "Inclusive")
                                 {
 
                                     calTaxAmt = (total / (100 + vat + cessper)) * 100;
                                     calVAT = (calTaxAmt * vat) / 100;
-                                    // Cess in this branch is taken on the full total, not on
-                                    // calTaxAmt.
-                                    cessamt = (total * cessper) / 100;
+                                    cessamt = (calTaxAmt * cessper) / 100;
                                 }
 
                             }
@@ -398,6 +397,7 @@ namespace ElviRel
                         // path of this method, and the copies must stay in step.
                         total = Convert.ToDouble(txtAMOUNT.Text.Trim());
                         gettt = 0;
+                        cessamt = 0;
                         calTaxAmt = 0;
                         nontax = 0;
                         calVAT = 0;
@@ -422,7 +422,7 @@ namespace ElviRel
 
                                     calTaxAmt = (total / (100 + vat + cessper)) * 100;
                                     calVAT = (calTaxAmt * vat) / 100;
-                                    cessamt = (total * cessper) / 100;
+                                    cessamt = (calTaxAmt * cessper) / 100;
                                 }
 
                             }
@@ -633,6 +633,7 @@ namespace ElviRel
                             // Same tax calculation as the other paths; keep it in step with them.
                             total = Convert.ToDouble(txtAMOUNT.Text.Trim());
                             gettt = 0;
+                            cessamt = 0;
                             calTaxAmt = 0;
                             nontax = 0;
                             calVAT = 0;
@@ -657,7 +658,7 @@ namespace ElviRel
 
                                         calTaxAmt = (total / (100 + vat + cessper)) * 100;
                                         calVAT = (calTaxAmt * vat) / 100;
-                                        cessamt = (total * cessper) / 100;
+                                        cessamt = (calTaxAmt * cessper) / 100;
                                     }
 
                                 }
@@ -828,6 +829,7 @@ namespace ElviRel
 
                             total = Convert.ToDouble(txtAMOUNT.Text.Trim());
                             gettt = 0;
+                            cessamt = 0;
                             calTaxAmt = 0;
                             nontax = 0;
                             calVAT = 0;
@@ -852,7 +854,7 @@ namespace ElviRel
 
                                         calTaxAmt = (total / (100 + vat + cessper)) * 100;
                                         calVAT = (calTaxAmt * vat) / 100;
-                                        cessamt = (total * cessper) / 100;
+                                        cessamt = (calTaxAmt * cessper) / 100;
                                     }
 
                                 }
@@ -1038,6 +1040,7 @@ namespace ElviRel
 
                         total = Convert.ToDouble(txtAMOUNT.Text.Trim());
                         gettt = 0;
+                        cessamt = 0;
                         calTaxAmt = 0;
                         nontax = 0;
                         calVAT = 0;
@@ -1062,7 +1065,7 @@ namespace ElviRel
 
                                     calTaxAmt = (total / (100 + vat + cessper)) * 100;
                                     calVAT = (calTaxAmt * vat) / 100;
-                                    cessamt = (total * cessper) / 100;
+                                    cessamt = (calTaxAmt * cessper) / 100;
                                 }
 
                             }
@@ -1254,6 +1257,7 @@ namespace ElviRel
 
                     total = Convert.ToDouble(txtAMOUNT.Text.Trim());
                     gettt = 0;
+                    cessamt = 0;
                     calTaxAmt = 0;
                     nontax = 0;
                     calVAT = 0;
@@ -1278,7 +1282,7 @@ namespace ElviRel
 
                                 calTaxAmt = (total / (100 + vat + cessper)) * 100;
                                 calVAT = (calTaxAmt * vat) / 100;
-                                cessamt = (total * cessper) / 100;
+                                cessamt = (calTaxAmt * cessper) / 100;
                             }
 
                         }
