@@ -203,7 +203,7 @@ namespace ElviRel
             uid = builder.UserID;
             pwd = builder.Password;
             pcname = SystemInformation.ComputerName;
-            ipaddress = GetIPAddress(System.Net.Dns.GetHostName()).ToString();
+            ipaddress = Convert.ToString(GetIPAddress(System.Net.Dns.GetHostName()));
             // Targets SQL Server over TCP on port 1433 of this machine, found by its computer
             // name.
             server = "tcp:" + pcname + ",1433";
@@ -523,6 +523,11 @@ namespace ElviRel
             DateTime endDate = new DateTime(endYear, 3, 31); // End date should be March 31st of the end year
             DateTime dateStartt = DateTime.Parse(dateStart.Text);
             DateTime endDatee = DateTime.Parse(dateEnd.Text);
+            if (dateStartt != startDate)
+            {
+                MessageBox.Show("The financial year start date must be correct.");
+                return false;
+            }
             // The compare is exact, so the parsed end picker must give midnight of 31 March of the
             // end year. The parse uses the current culture.
             if (endDatee != endDate)
