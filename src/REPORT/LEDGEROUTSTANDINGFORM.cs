@@ -177,7 +177,7 @@ namespace ElviRel.REPORT
                         rd.Load(@"C:\LMSREPORTS\LEDGEROUTSTANDINGREPORT.rpt");
                         rd.SetDataSource(dt);
                         rd.SetParameterValue("FIRM", firm);
-                        rd.SetParameterValue("PARTYNAME", partyname);
+                        rd.SetParameterValue("LEDGERID", partycode);
                         rd.SetParameterValue("HEADER", header);
                         rd.SetParameterValue("DRAMT", dramt);
                         rd.SetParameterValue("CRAMT", cramt);
