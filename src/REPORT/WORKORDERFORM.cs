@@ -382,6 +382,16 @@ namespace ElviRel.REPORT
             {
                 components.Dispose();
             }
+            if (disposing && crystalReportViewer1 != null)
+            {
+                ReportDocument shownReport = crystalReportViewer1.ReportSource as ReportDocument;
+                crystalReportViewer1.ReportSource = null;
+                if (shownReport != null)
+                {
+                    shownReport.Close();
+                    shownReport.Dispose();
+                }
+            }
             base.Dispose(disposing);
         }
         #endregion

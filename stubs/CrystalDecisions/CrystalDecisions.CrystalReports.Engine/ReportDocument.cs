@@ -100,6 +100,19 @@ namespace CrystalDecisions.CrystalReports.Engine
             parameters[name] = val;
         }
 
+        /// <summary>
+        /// Ends the report. The stand-in holds no print job or temporary file, so nothing is left
+        /// to release, and what it was handed stays readable.
+        /// </summary>
+        public void Close()
+        {
+        }
+
+        public void Dispose()
+        {
+            Close();
+        }
+
         /// <summary>Writes ToText() to the path, whatever the format asked for.</summary>
         public void ExportToDisk(ExportFormatType formatType, string fileName)
         {
