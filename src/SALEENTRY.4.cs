@@ -25,9 +25,9 @@ namespace ElviRel
             label22.Text = "0.00 Dr.";
             cmbLocation.Text = "";
             txtREMARK.Text = "";
-            // Round-trips today's date through a "dd-MM-yyyy" string. Convert.ToDateTime parses it
-            // with the current culture, so this depends on that culture reading day-first dates.
-            dateINVOICE.Text = Convert.ToDateTime(DateTime.Now.ToString("dd-MM-yyyy")).ToString("dd-MM-yyyy");
+            // Taking the date alone drops the time of day, leaving today's date in dd-MM-yyyy
+            // format.
+            dateINVOICE.Text = DateTime.Now.Date.ToString("dd-MM-yyyy");
             txtTOTQTY.Text = "";
             txtTAXAMT.Text = "";
             txtNONTAXAMT.Text = "";
@@ -162,8 +162,8 @@ namespace ElviRel
         /// <summary>
         /// Soft-deletes a saved sale by reference number and only acts in Modify mode. The steps
         /// run in order: stock reversal, trip history set to 'D', then ledger entries set to 'D'.
-        /// Each command runs on its own with no transaction, so a failure part-way leaves the
-        /// earlier steps applied.
+        /// The commands share one transaction, so a failure part-way leaves none of the steps
+        /// applied.
         /// </summary>
         private void btnDELETE_Click(object sender, EventArgs e)
         {
@@ -195,31 +195,30 @@ namespace ElviRel
                             cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                             cmd.Parameters.AddWithValue("@Firm", organization);
                             con.Open();
+                            SqlTransaction tran = con.BeginTransaction();
+                            cmd.Transaction = tran;
                             cmd.ExecuteNonQuery();
-                            con.Close();
                             //DELETE TRIP MASTER
                             string _query2 = ("update PCSNP_TRIPHISTORY set " + "TH_THStatus=@TH_THStatus,TH_CUid=@TH_CUid " + "where TH_No=@TH_No and Session=@Session and SubFirm=@SubFirm and Firm=@Firm");
-                            cmd = new SqlCommand(_query2, con);
+                            cmd = new SqlCommand(_query2, con, tran);
                             cmd.Parameters.AddWithValue("@TH_THStatus", "D");
                             cmd.Parameters.AddWithValue("@TH_CUid", buid);
                             cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@Session", session);
                             cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                             cmd.Parameters.AddWithValue("@Firm", organization);
-                            con.Open();
                             cmd.ExecuteNonQuery();
-                            con.Close();
                             //DELETE MISCELLENEOUSENTRY
                             string _query3 = ("update PCSNP_MISCELLANEOUSENTRY set " + "Status=@Status,CUid=@CUid " + "where LedgerEntryNo=@LedgerEntryNo and Session=@Session and SubFirm=@SubFirm and Firm=@Firm");
-                            cmd = new SqlCommand(_query3, con);
+                            cmd = new SqlCommand(_query3, con, tran);
                             cmd.Parameters.AddWithValue("@Status", "D");
                             cmd.Parameters.AddWithValue("@CUid", buid);
                             cmd.Parameters.AddWithValue("@LedgerEntryNo", txtREFERENCENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@Session", session);
                             cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                             cmd.Parameters.AddWithValue("@Firm", organization);
-                            con.Open();
                             cmd.ExecuteNonQuery();
+                            tran.Commit();
                             con.Close();
                             MessageBox.Show("SALE ENTRY DELETED SUCCESSFULLY");
                             dgvITEM.DataSource = null;
@@ -427,7 +426,7 @@ namespace ElviRel
         /// </summary>
         private void dgvITEM_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == 0)
+            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
             {
                 dgvITEM.Rows.RemoveAt(e.RowIndex);
                 count = 1;
@@ -497,7 +496,7 @@ namespace ElviRel
 
         private void txtVEHICLENO_KeyUp(object sender, KeyEventArgs e)
         {
-            helptext = "PE Vehicle Profile";
+            helptext = "SE Vehicle Profile";
             SEARCHFORM secondForm = new SEARCHFORM(this);
             delPassPV pd = new delPassPV(secondForm.TXTPDATA); pd.Invoke(helptext, session, cmbFIRM, organization);
             secondForm.Owner = this;
@@ -700,7 +699,7 @@ namespace ElviRel
             label22.Text = "0.00 Dr.";
             cmbLocation.Text = "";
             txtREMARK.Text = "";
-            dateINVOICE.Text = Convert.ToDateTime(DateTime.Now.ToString("dd-MM-yyyy")).ToString("dd-MM-yyyy");
+            dateINVOICE.Text = DateTime.Now.Date.ToString("dd-MM-yyyy");
             txtTOTQTY.Text = "";
             txtTAXAMT.Text = "";
             txtNONTAXAMT.Text = "";
@@ -735,7 +734,7 @@ namespace ElviRel
             dgvDrLedgerList.Visible = false;
             txtSUPPLIERID.Text = "";
             txtREMARK.Text = "";
-            dateINVOICE.Text = Convert.ToDateTime(DateTime.Now.ToString("dd-MM-yyyy")).ToString("dd-MM-yyyy");
+            dateINVOICE.Text = DateTime.Now.Date.ToString("dd-MM-yyyy");
             txtTOTQTY.Text = "";
             txtTAXAMT.Text = "";
             txtNONTAXAMT.Text = "";
