@@ -109,7 +109,7 @@ namespace ElviRel
         /// </summary>
         private void wORKORDERREPORTToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            WORKORDERREPORT report = new WORKORDERREPORT();
+            WORKORDERREPORT report = Application.OpenForms.OfType<WORKORDERREPORT>().FirstOrDefault() ?? new WORKORDERREPORT();
             if (IsFormAlreadyOpen(typeof(WORKORDERREPORT)) == null)
             {
                 report.Owner = this;
