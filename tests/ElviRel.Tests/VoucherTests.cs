@@ -66,6 +66,10 @@ namespace ElviRel.Tests
             {
                 MULTIVOUCHERMULTILEDGERRECEIPT receipt = Company.Open<MULTIVOUCHERMULTILEDGERRECEIPT>(Company.Login(), "mULTIPLEVOUCHERMULTILEDGERRECEIPTToolStripMenuItem");
                 PickLedger(receipt, "txtDRLEDGERID", "CASH");
+                PickLedger(receipt, "txtCRLEDGERID", "RAM");
+                Ui.Get<TextBox>(receipt, "txtCREDITAMOUNT").Text = ".";
+                Ui.Click(receipt, "btnADDLEDGER");
+                Assert.Equal("EMPTY", Ui.Get<ToolTip>(receipt, "toolTip").ToolTipTitle);
                 foreach (string[] line in new[] { new[] { "RAM", "150" }, new[] { "SHYAM", "75.50" } })
                 {
                     PickLedger(receipt, "txtCRLEDGERID", line[0]);
@@ -85,12 +89,16 @@ namespace ElviRel.Tests
         }
 
         [Fact]
-        public void AnUnknownLedgerAMissingPaymentLedgerAndNoLinesAreRefused()
+        public void AnAmountOfOnlyAPointAnUnknownLedgerAMissingPaymentLedgerAndNoLinesAreRefused()
         {
             Ui.Run(() =>
             {
                 MULTIVOUCHERMULTILEDGERPAYMENT payment = Company.Open<MULTIVOUCHERMULTILEDGERPAYMENT>(Company.Login(), "mULTIPLEVOUCHERMULTILEDGERPAYMENTToolStripMenuItem");
                 ToolTip tip = Ui.Get<ToolTip>(payment, "toolTip");
+                PickLedger(payment, "txtDRLEDGERID", "RAM");
+                Ui.Get<TextBox>(payment, "txtDEBITAMOUNT").Text = ".";
+                Ui.Click(payment, "btnADDLEDGER");
+                Assert.Equal("EMPTY", tip.ToolTipTitle);
                 Ui.Get<TextBox>(payment, "txtDRLEDGERID").Text = "L-99";
                 Ui.Get<TextBox>(payment, "txtDEBITAMOUNT").Text = "10";
                 Ui.Click(payment, "btnADDLEDGER");
