@@ -15,7 +15,7 @@ namespace ElviRel.Tests
     }
 
     /// <summary>
-    /// One company database, built through J1 and J2 as the program does (LOGIN → CONFIGURE →
+    /// One company database, built through configuring and registering as the program does (LOGIN → CONFIGURE →
     /// CONFIGUREDATABASE → REGISTEREDORGANIZATION), then seeded with plain inserts: what the
     /// licence step that the licence server refuses would have written (organisation, firm,
     /// logins, AUTOENROLL) and the master data of forms absent from this source.
@@ -70,7 +70,7 @@ namespace ElviRel.Tests
         }
 
         /// <summary>
-        /// J1 from the program's start: LOGIN's CONFIGURE, the connection of the stand-in, Create.
+        /// Configuring from the program's start: LOGIN's CONFIGURE, the connection of the stand-in, Create.
         /// Returns the registration form that a new database leads to (or null).
         /// </summary>
         public static REGISTEREDORGANIZATION Configure(string database, string password)
@@ -92,7 +92,7 @@ namespace ElviRel.Tests
             return (REGISTEREDORGANIZATION)LOGIN.IsFormAlreadyOpen(typeof(REGISTEREDORGANIZATION));
         }
 
-        /// <summary>J2's SAVE, with the organisation's fields filled in.</summary>
+        /// <summary>The registration's SAVE, with the organisation's fields filled in.</summary>
         public static void Register(REGISTEREDORGANIZATION registration, string pincode, string gstin)
         {
             Ui.Get<TextBox>(registration, "txtFIRM").Text = Organization;

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace ElviRel.Tests
 {
-    /// <summary>J3 licence activation, J4 login, J5 logout.</summary>
+    /// <summary>Licence activation, login and logout.</summary>
     [Collection("Company")]
     public class LoginTests
     {

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace ElviRel.Tests
 {
-    /// <summary>J6: the firm and financial-year master, from LOGIN's menu.</summary>
+    /// <summary>The firm and financial-year master, from LOGIN's menu.</summary>
     [Collection("Company")]
     public class MasterTests
     {

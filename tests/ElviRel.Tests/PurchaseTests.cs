@@ -10,7 +10,7 @@ using Xunit;
 namespace ElviRel.Tests
 {
     /// <summary>
-    /// J10 and J11: the purchase entry and the issue/purchase report, opened from LOGIN. BOLT is
+    /// The purchase entry and the issue/purchase report, opened from LOGIN. BOLT is
     /// bought at 50.00 under IGST12 (12% on the value, extra); NUT at 21.00 under PGST5 (2.5% +
     /// 2.5% on tax, extra). Their sale rate and tax differ, so a purchase that read them would
     /// show. The suppliers are the purchase's own, so the ledgers of the other tests keep their

@@ -13,7 +13,7 @@ using Xunit;
 namespace ElviRel.Tests
 {
     /// <summary>
-    /// J12 to J18: each report started as the program starts it (its start form owned by LOGIN at
+    /// Each report started as the program starts it (its start form owned by LOGIN at
     /// its dashboard, OK clicked), with the figures read back from the report it hands over.
     /// </summary>
     [Collection("Company")]

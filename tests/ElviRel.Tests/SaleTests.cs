@@ -7,7 +7,7 @@ using Xunit;
 namespace ElviRel.Tests
 {
     /// <summary>
-    /// J9: the sale entry, opened from LOGIN. WIDGET sells at 100.00 with 10% discount under
+    /// The sale entry, opened from LOGIN. WIDGET sells at 100.00 with 10% discount under
     /// GST18E (9% + 9% on the discounted value, extra); GADGET at 236.00 under GST18I (the same,
     /// inclusive). Their purchase rate and tax differ, so a sale that read them would show.
     /// </summary>

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace ElviRel.Tests
 {
-    /// <summary>J1 (configure the database) and J2 (register the organisation), each on a database of its own.</summary>
+    /// <summary>Configuring the database and registering the organisation, each on a database of its own.</summary>
     [Collection("Company")]
     public class SetupTests
     {

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace ElviRel.Tests
 {
-    /// <summary>J7 and J8: the multi-ledger payment and receipt vouchers, from LOGIN's menu.</summary>
+    /// <summary>The multi-ledger payment and receipt vouchers, from LOGIN's menu.</summary>
     [Collection("Company")]
     public class VoucherTests
     {
