@@ -72,15 +72,15 @@ namespace ElviRel
             this.btnSAVE = new System.Windows.Forms.Button();
             this.btnCLOSE = new System.Windows.Forms.Button();
             this.btnRESET = new System.Windows.Forms.Button();
-            this.dgvDrLedgerList = new System.Windows.Forms.DataGridView();
             this.dgvCrLedgerList = new System.Windows.Forms.DataGridView();
+            this.dgvDrLedgerList = new System.Windows.Forms.DataGridView();
             this.txtDRLOCATION = new System.Windows.Forms.TextBox();
             this.label16 = new System.Windows.Forms.Label();
             this.toolStrip1.SuspendLayout();
             this.grpCREDIT.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvLEDGERINFO)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.dgvDrLedgerList)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvCrLedgerList)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvDrLedgerList)).BeginInit();
             this.SuspendLayout();
             // 
             // toolStrip1
@@ -202,11 +202,11 @@ namespace ElviRel
             this.txtDRLEDGERID.Name = "txtDRLEDGERID";
             this.txtDRLEDGERID.Size = new System.Drawing.Size(147, 26);
             this.txtDRLEDGERID.TabIndex = 2;
-            this.txtDRLEDGERID.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtCRLEDGERID_KeyDown);
-            this.txtDRLEDGERID.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtCRLEDGERID_KeyPress);
-            this.txtDRLEDGERID.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtCRLEDGERID_KeyUp);
-            this.txtDRLEDGERID.Leave += new System.EventHandler(this.txtCRLEDGERID_Leave);
-            this.txtDRLEDGERID.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.txtCRLEDGERID_PreviewKeyDown);
+            this.txtDRLEDGERID.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtDRLEDGERID_KeyDown);
+            this.txtDRLEDGERID.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtDRLEDGERID_KeyPress);
+            this.txtDRLEDGERID.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtDRLEDGERID_KeyUp);
+            this.txtDRLEDGERID.Leave += new System.EventHandler(this.txtDRLEDGERID_Leave);
+            this.txtDRLEDGERID.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.txtDRLEDGERID_PreviewKeyDown);
             // 
             // label15
             // 
@@ -372,7 +372,7 @@ namespace ElviRel
             this.txtCREDITAMOUNT.Size = new System.Drawing.Size(130, 26);
             this.txtCREDITAMOUNT.TabIndex = 9;
             this.txtCREDITAMOUNT.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtCREDITAMOUNT.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtDEBITAMOUNT_KeyPress);
+            this.txtCREDITAMOUNT.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtCREDITAMOUNT_KeyPress);
             // 
             // label6
             // 
@@ -393,11 +393,11 @@ namespace ElviRel
             this.txtCRLEDGERID.Name = "txtCRLEDGERID";
             this.txtCRLEDGERID.Size = new System.Drawing.Size(147, 26);
             this.txtCRLEDGERID.TabIndex = 6;
-            this.txtCRLEDGERID.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtDRLEDGERID_KeyDown);
-            this.txtCRLEDGERID.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtDRLEDGERID_KeyPress);
-            this.txtCRLEDGERID.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtDRLEDGERID_KeyUp);
-            this.txtCRLEDGERID.Leave += new System.EventHandler(this.txtDRLEDGERID_Leave);
-            this.txtCRLEDGERID.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.txtDRLEDGERID_PreviewKeyDown);
+            this.txtCRLEDGERID.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtCRLEDGERID_KeyDown);
+            this.txtCRLEDGERID.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtCRLEDGERID_KeyPress);
+            this.txtCRLEDGERID.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtCRLEDGERID_KeyUp);
+            this.txtCRLEDGERID.Leave += new System.EventHandler(this.txtCRLEDGERID_Leave);
+            this.txtCRLEDGERID.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.txtCRLEDGERID_PreviewKeyDown);
             // 
             // label2
             // 
@@ -574,20 +574,20 @@ namespace ElviRel
             this.btnRESET.UseVisualStyleBackColor = false;
             this.btnRESET.Click += new System.EventHandler(this.btnRESET_Click);
             // 
-            // dgvDrLedgerList
+            // dgvCrLedgerList
             // 
-            this.dgvDrLedgerList.AllowUserToAddRows = false;
-            this.dgvDrLedgerList.AllowUserToDeleteRows = false;
-            this.dgvDrLedgerList.AllowUserToResizeRows = false;
+            this.dgvCrLedgerList.AllowUserToAddRows = false;
+            this.dgvCrLedgerList.AllowUserToDeleteRows = false;
+            this.dgvCrLedgerList.AllowUserToResizeRows = false;
             dataGridViewCellStyle7.BackColor = System.Drawing.Color.AliceBlue;
             dataGridViewCellStyle7.Font = new System.Drawing.Font("Calibri", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             dataGridViewCellStyle7.SelectionBackColor = System.Drawing.Color.Black;
             dataGridViewCellStyle7.SelectionForeColor = System.Drawing.Color.White;
             dataGridViewCellStyle7.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-            this.dgvDrLedgerList.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle7;
-            this.dgvDrLedgerList.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
-            this.dgvDrLedgerList.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCells;
-            this.dgvDrLedgerList.BackgroundColor = System.Drawing.Color.LavenderBlush;
+            this.dgvCrLedgerList.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle7;
+            this.dgvCrLedgerList.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
+            this.dgvCrLedgerList.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCells;
+            this.dgvCrLedgerList.BackgroundColor = System.Drawing.Color.LavenderBlush;
             dataGridViewCellStyle8.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle8.BackColor = System.Drawing.Color.PaleTurquoise;
             dataGridViewCellStyle8.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -595,9 +595,9 @@ namespace ElviRel
             dataGridViewCellStyle8.SelectionBackColor = System.Drawing.Color.FromArgb(255, 255, 192);
             dataGridViewCellStyle8.SelectionForeColor = System.Drawing.SystemColors.ControlText;
             dataGridViewCellStyle8.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            this.dgvDrLedgerList.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle8;
-            this.dgvDrLedgerList.ColumnHeadersHeight = 30;
-            this.dgvDrLedgerList.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            this.dgvCrLedgerList.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle8;
+            this.dgvCrLedgerList.ColumnHeadersHeight = 30;
+            this.dgvCrLedgerList.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             dataGridViewCellStyle9.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle9.BackColor = System.Drawing.Color.Bisque;
             dataGridViewCellStyle9.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -605,11 +605,11 @@ namespace ElviRel
             dataGridViewCellStyle9.SelectionBackColor = System.Drawing.Color.Black;
             dataGridViewCellStyle9.SelectionForeColor = System.Drawing.Color.White;
             dataGridViewCellStyle9.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-            this.dgvDrLedgerList.DefaultCellStyle = dataGridViewCellStyle9;
-            this.dgvDrLedgerList.EnableHeadersVisualStyles = false;
-            this.dgvDrLedgerList.Location = new System.Drawing.Point(804, 46);
-            this.dgvDrLedgerList.Name = "dgvDrLedgerList";
-            this.dgvDrLedgerList.ReadOnly = true;
+            this.dgvCrLedgerList.DefaultCellStyle = dataGridViewCellStyle9;
+            this.dgvCrLedgerList.EnableHeadersVisualStyles = false;
+            this.dgvCrLedgerList.Location = new System.Drawing.Point(804, 46);
+            this.dgvCrLedgerList.Name = "dgvCrLedgerList";
+            this.dgvCrLedgerList.ReadOnly = true;
             dataGridViewCellStyle10.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle10.BackColor = System.Drawing.SystemColors.Control;
             dataGridViewCellStyle10.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -617,36 +617,36 @@ namespace ElviRel
             dataGridViewCellStyle10.SelectionBackColor = System.Drawing.Color.Black;
             dataGridViewCellStyle10.SelectionForeColor = System.Drawing.Color.White;
             dataGridViewCellStyle10.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            this.dgvDrLedgerList.RowHeadersDefaultCellStyle = dataGridViewCellStyle10;
-            this.dgvDrLedgerList.RowHeadersWidth = 20;
-            this.dgvDrLedgerList.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
+            this.dgvCrLedgerList.RowHeadersDefaultCellStyle = dataGridViewCellStyle10;
+            this.dgvCrLedgerList.RowHeadersWidth = 20;
+            this.dgvCrLedgerList.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
             dataGridViewCellStyle11.BackColor = System.Drawing.Color.Bisque;
             dataGridViewCellStyle11.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             dataGridViewCellStyle11.SelectionBackColor = System.Drawing.Color.Black;
             dataGridViewCellStyle11.SelectionForeColor = System.Drawing.Color.White;
             dataGridViewCellStyle11.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-            this.dgvDrLedgerList.RowsDefaultCellStyle = dataGridViewCellStyle11;
-            this.dgvDrLedgerList.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dgvDrLedgerList.Size = new System.Drawing.Size(209, 12);
-            this.dgvDrLedgerList.TabIndex = 258;
-            this.dgvDrLedgerList.Visible = false;
-            this.dgvDrLedgerList.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgvDrLedgerList_DataBindingComplete);
-            this.dgvDrLedgerList.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvDrLedgerList_KeyDown);
+            this.dgvCrLedgerList.RowsDefaultCellStyle = dataGridViewCellStyle11;
+            this.dgvCrLedgerList.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dgvCrLedgerList.Size = new System.Drawing.Size(209, 12);
+            this.dgvCrLedgerList.TabIndex = 258;
+            this.dgvCrLedgerList.Visible = false;
+            this.dgvCrLedgerList.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgvCrLedgerList_DataBindingComplete);
+            this.dgvCrLedgerList.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvCrLedgerList_KeyDown);
             // 
-            // dgvCrLedgerList
+            // dgvDrLedgerList
             // 
-            this.dgvCrLedgerList.AllowUserToAddRows = false;
-            this.dgvCrLedgerList.AllowUserToDeleteRows = false;
-            this.dgvCrLedgerList.AllowUserToResizeRows = false;
+            this.dgvDrLedgerList.AllowUserToAddRows = false;
+            this.dgvDrLedgerList.AllowUserToDeleteRows = false;
+            this.dgvDrLedgerList.AllowUserToResizeRows = false;
             dataGridViewCellStyle12.BackColor = System.Drawing.Color.AliceBlue;
             dataGridViewCellStyle12.Font = new System.Drawing.Font("Calibri", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             dataGridViewCellStyle12.SelectionBackColor = System.Drawing.Color.Black;
             dataGridViewCellStyle12.SelectionForeColor = System.Drawing.Color.White;
             dataGridViewCellStyle12.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-            this.dgvCrLedgerList.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle12;
-            this.dgvCrLedgerList.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
-            this.dgvCrLedgerList.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCells;
-            this.dgvCrLedgerList.BackgroundColor = System.Drawing.Color.LavenderBlush;
+            this.dgvDrLedgerList.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle12;
+            this.dgvDrLedgerList.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
+            this.dgvDrLedgerList.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCells;
+            this.dgvDrLedgerList.BackgroundColor = System.Drawing.Color.LavenderBlush;
             dataGridViewCellStyle13.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle13.BackColor = System.Drawing.Color.PaleTurquoise;
             dataGridViewCellStyle13.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -654,9 +654,9 @@ namespace ElviRel
             dataGridViewCellStyle13.SelectionBackColor = System.Drawing.Color.FromArgb(255, 255, 192);
             dataGridViewCellStyle13.SelectionForeColor = System.Drawing.SystemColors.ControlText;
             dataGridViewCellStyle13.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            this.dgvCrLedgerList.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle13;
-            this.dgvCrLedgerList.ColumnHeadersHeight = 30;
-            this.dgvCrLedgerList.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            this.dgvDrLedgerList.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle13;
+            this.dgvDrLedgerList.ColumnHeadersHeight = 30;
+            this.dgvDrLedgerList.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             dataGridViewCellStyle14.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle14.BackColor = System.Drawing.Color.Bisque;
             dataGridViewCellStyle14.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -664,11 +664,11 @@ namespace ElviRel
             dataGridViewCellStyle14.SelectionBackColor = System.Drawing.Color.Black;
             dataGridViewCellStyle14.SelectionForeColor = System.Drawing.Color.White;
             dataGridViewCellStyle14.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-            this.dgvCrLedgerList.DefaultCellStyle = dataGridViewCellStyle14;
-            this.dgvCrLedgerList.EnableHeadersVisualStyles = false;
-            this.dgvCrLedgerList.Location = new System.Drawing.Point(804, 30);
-            this.dgvCrLedgerList.Name = "dgvCrLedgerList";
-            this.dgvCrLedgerList.ReadOnly = true;
+            this.dgvDrLedgerList.DefaultCellStyle = dataGridViewCellStyle14;
+            this.dgvDrLedgerList.EnableHeadersVisualStyles = false;
+            this.dgvDrLedgerList.Location = new System.Drawing.Point(804, 30);
+            this.dgvDrLedgerList.Name = "dgvDrLedgerList";
+            this.dgvDrLedgerList.ReadOnly = true;
             dataGridViewCellStyle15.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle15.BackColor = System.Drawing.SystemColors.Control;
             dataGridViewCellStyle15.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -676,21 +676,21 @@ namespace ElviRel
             dataGridViewCellStyle15.SelectionBackColor = System.Drawing.Color.Black;
             dataGridViewCellStyle15.SelectionForeColor = System.Drawing.Color.White;
             dataGridViewCellStyle15.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            this.dgvCrLedgerList.RowHeadersDefaultCellStyle = dataGridViewCellStyle15;
-            this.dgvCrLedgerList.RowHeadersWidth = 20;
-            this.dgvCrLedgerList.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
+            this.dgvDrLedgerList.RowHeadersDefaultCellStyle = dataGridViewCellStyle15;
+            this.dgvDrLedgerList.RowHeadersWidth = 20;
+            this.dgvDrLedgerList.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
             dataGridViewCellStyle16.BackColor = System.Drawing.Color.Bisque;
             dataGridViewCellStyle16.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             dataGridViewCellStyle16.SelectionBackColor = System.Drawing.Color.Black;
             dataGridViewCellStyle16.SelectionForeColor = System.Drawing.Color.White;
             dataGridViewCellStyle16.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-            this.dgvCrLedgerList.RowsDefaultCellStyle = dataGridViewCellStyle16;
-            this.dgvCrLedgerList.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dgvCrLedgerList.Size = new System.Drawing.Size(209, 14);
-            this.dgvCrLedgerList.TabIndex = 257;
-            this.dgvCrLedgerList.Visible = false;
-            this.dgvCrLedgerList.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgvCrLedgerList_DataBindingComplete);
-            this.dgvCrLedgerList.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvCrLedgerList_KeyDown);
+            this.dgvDrLedgerList.RowsDefaultCellStyle = dataGridViewCellStyle16;
+            this.dgvDrLedgerList.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dgvDrLedgerList.Size = new System.Drawing.Size(209, 14);
+            this.dgvDrLedgerList.TabIndex = 257;
+            this.dgvDrLedgerList.Visible = false;
+            this.dgvDrLedgerList.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgvDrLedgerList_DataBindingComplete);
+            this.dgvDrLedgerList.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvDrLedgerList_KeyDown);
             // 
             // txtDRLOCATION
             // 
@@ -720,8 +720,8 @@ namespace ElviRel
             this.ClientSize = new System.Drawing.Size(1181, 653);
             this.Controls.Add(this.txtDRLOCATION);
             this.Controls.Add(this.label16);
-            this.Controls.Add(this.dgvDrLedgerList);
             this.Controls.Add(this.dgvCrLedgerList);
+            this.Controls.Add(this.dgvDrLedgerList);
             this.Controls.Add(this.btnCLOSE);
             this.Controls.Add(this.btnRESET);
             this.Controls.Add(this.btnSAVE);
@@ -750,8 +750,8 @@ namespace ElviRel
             this.grpCREDIT.ResumeLayout(false);
             this.grpCREDIT.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvLEDGERINFO)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.dgvDrLedgerList)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvCrLedgerList)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvDrLedgerList)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -784,8 +784,8 @@ namespace ElviRel
         private System.Windows.Forms.Button btnRESET;
         private System.Windows.Forms.TextBox txtREMARK;
         private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.DataGridView dgvDrLedgerList;
         private System.Windows.Forms.DataGridView dgvCrLedgerList;
+        private System.Windows.Forms.DataGridView dgvDrLedgerList;
         public System.Windows.Forms.DateTimePicker dateRECEIPT;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.TextBox txtDRLOCATION;

@@ -57,7 +57,7 @@ namespace ElviRel
                 {
                     cmbFIRM.Text = ds.Tables["PCSNP_ORGANIZATION"].Rows[0]["Organization_Name"].ToString();
                 }
-                BINDDRLOCATION();                 BINDCRLOCATION();
+                BINDCRLOCATION();                 BINDDRLOCATION();
 
                 // The total shows without parentheses until CALCULATEDEBITCREDITAMOUNT first runs.
                 txtTOTALCREDIT.Text = "0.00";
@@ -65,8 +65,8 @@ namespace ElviRel
 
                 // The lookup grids get their working size and place here, replacing the small
                 // designer sizes.
-                dgvCrLedgerList.Size = new System.Drawing.Size(984, 327);                 dgvCrLedgerList.Location = new System.Drawing.Point(129, 84);
-                dgvDrLedgerList.Size = new System.Drawing.Size(984, 301);                 dgvDrLedgerList.Location = new System.Drawing.Point(129, 201);
+                dgvDrLedgerList.Size = new System.Drawing.Size(984, 327);                 dgvDrLedgerList.Location = new System.Drawing.Point(129, 84);
+                dgvCrLedgerList.Size = new System.Drawing.Size(984, 301);                 dgvCrLedgerList.Location = new System.Drawing.Point(129, 201);
 
                 string[] ssnarr = ElviRel.CLASS.SsnStartEndDate.SsnStartEndDateReturns(session, organization, "N", "N");
 
@@ -133,7 +133,7 @@ namespace ElviRel
         /// Fills the autocomplete list of txtCRLOCATION. Suggest mode still allows typing a
         /// location not in the list.
         /// </summary>
-        private void BINDDRLOCATION()
+        private void BINDCRLOCATION()
         {
             try
             {
@@ -166,7 +166,7 @@ namespace ElviRel
         /// <summary>
         /// Fills the autocomplete list of txtDRLOCATION from the same query.
         /// </summary>
-        private void BINDCRLOCATION()
+        private void BINDDRLOCATION()
         {
             try
             {
@@ -202,7 +202,7 @@ namespace ElviRel
         /// database failure reaches the user as a missing ledger. Callers compare against that
         /// exact string.
         /// </summary>
-        private string DRLEDGEREXIST()
+        private string CRLEDGEREXIST()
         {
             try
             {
@@ -247,12 +247,12 @@ namespace ElviRel
                 txtCRLEDGERID.Focus();
                 return;
             }
-            else if (DRLEDGEREXIST().Equals("Does Not Exist"))
+            else if (CRLEDGEREXIST().Equals("Does Not Exist"))
             {
                 toolTip.ToolTipTitle = "WRONG INPUT";
                 toolTip.Show("LEDGER DOESN'T EXIST", this.txtCRLEDGERID);
-                dgvDrLedgerList.DataSource = null;
-                dgvDrLedgerList.Visible = false;
+                dgvCrLedgerList.DataSource = null;
+                dgvCrLedgerList.Visible = false;
                 txtCRLEDGERID.Focus();
                 txtCRLEDGERID.Select(0, txtCRLEDGERID.Text.Trim().ToString().Length);
                 return;
@@ -331,9 +331,9 @@ namespace ElviRel
 
         /// <summary>
         /// Checks the receipt ledger typed in txtDRLEDGERID. Errors map to "Does Not Exist" in the
-        /// same way as in DRLEDGEREXIST.
+        /// same way as in CRLEDGEREXIST.
         /// </summary>
-        private string CRLEDGEREXIST()
+        private string DRLEDGEREXIST()
         {
             try
             {
@@ -377,12 +377,12 @@ namespace ElviRel
                     txtDRLEDGERID.Focus();
                     return;
                 }
-                else if (CRLEDGEREXIST().Equals("Does Not Exist"))
+                else if (DRLEDGEREXIST().Equals("Does Not Exist"))
                 {
                     toolTip.ToolTipTitle = "WRONG INPUT";
                     toolTip.Show("LEDGER DOESN'T EXIST", this.txtDRLEDGERID);
-                    dgvCrLedgerList.DataSource = null;
-                    dgvCrLedgerList.Visible = false;
+                    dgvDrLedgerList.DataSource = null;
+                    dgvDrLedgerList.Visible = false;
                     txtDRLEDGERID.Focus();
                     txtDRLEDGERID.Select(0, txtDRLEDGERID.Text.Trim().ToString().Length);
                     return;
@@ -476,10 +476,10 @@ namespace ElviRel
         {
             dgvLEDGERINFO.DataSource = null;
             dgvLEDGERINFO.Rows.Clear();
-            dgvDrLedgerList.DataSource = null;
-            dgvDrLedgerList.Visible = false;
             dgvCrLedgerList.DataSource = null;
             dgvCrLedgerList.Visible = false;
+            dgvDrLedgerList.DataSource = null;
+            dgvDrLedgerList.Visible = false;
 
             txtDRLEDGERID.Text = "";
             txtDRLEDGERNAME.Text = "";
@@ -493,8 +493,8 @@ namespace ElviRel
 
             label7.Text = "0.00 Dr.";
             label12.Text = "0.00 Cr.";
-            GETDRADVBAL();
             GETCRADVBAL();
+            GETDRADVBAL();
             obuid = "";
             CALCULATEDEBITCREDITAMOUNT();
 
@@ -522,7 +522,7 @@ namespace ElviRel
         /// </summary>
         private void MULTIVOUCHERMULTILEDGER_KeyDown(object sender, KeyEventArgs e)
         {
-            if (!dgvCrLedgerList.Visible && !dgvDrLedgerList.Visible)
+            if (!dgvDrLedgerList.Visible && !dgvCrLedgerList.Visible)
             {
                 if (e.KeyCode == Keys.Return)
                 {
@@ -575,33 +575,33 @@ namespace ElviRel
         /// <summary>
         /// The designer attaches this handler and the other txtCRLEDGERID_ handlers to
         /// txtDRLEDGERID, the receipt ledger box. So they read and fill the DR text boxes and drive
-        /// dgvCrLedgerList.
+        /// dgvDrLedgerList.
         /// </summary>
-        private void txtCRLEDGERID_KeyUp(object sender, KeyEventArgs e)
+        private void txtDRLEDGERID_KeyUp(object sender, KeyEventArgs e)
         {
             if (!string.IsNullOrEmpty(txtDRLEDGERID.Text.Trim()))
             {
-                dgvCrLedgerList.Visible = true;
+                dgvDrLedgerList.Visible = true;
                 // Setting DataSource raises DataBindingComplete, which clears the selection. Row 0
                 // is selected after that, so this order must stay.
-                dgvCrLedgerList.DataSource = PopulateCrLedgerDataGridView();
-                if (dgvCrLedgerList.Rows.Count > 0)
+                dgvDrLedgerList.DataSource = PopulateDrLedgerDataGridView();
+                if (dgvDrLedgerList.Rows.Count > 0)
                 {
-                    dgvCrLedgerList.Rows[0].Selected = true;
-                    dgvCrLedgerList.CurrentCell = dgvCrLedgerList.Rows[0].Cells[0];
+                    dgvDrLedgerList.Rows[0].Selected = true;
+                    dgvDrLedgerList.CurrentCell = dgvDrLedgerList.Rows[0].Cells[0];
                 }
             }
             else
             {
-                dgvCrLedgerList.DataSource = null;
-                dgvCrLedgerList.Visible = false;
+                dgvDrLedgerList.DataSource = null;
+                dgvDrLedgerList.Visible = false;
             }
         }
         /// <summary>
         /// Returns null for empty text or on a SqlException. Assigning null as DataSource empties
         /// the lookup.
         /// </summary>
-        private DataTable PopulateCrLedgerDataGridView()
+        private DataTable PopulateDrLedgerDataGridView()
         {
             try
             {
@@ -633,7 +633,7 @@ namespace ElviRel
         /// <summary>
         /// Typing in the receipt ledger box hides the tooltip that save validation showed on it.
         /// </summary>
-        private void txtCRLEDGERID_KeyPress(object sender, KeyPressEventArgs e)
+        private void txtDRLEDGERID_KeyPress(object sender, KeyPressEventArgs e)
         {
             toolTip.Hide(this.txtDRLEDGERID);
         }
@@ -642,33 +642,33 @@ namespace ElviRel
         /// match, not the highlighted row. Moving focus to the location box raises Leave on this
         /// box, which refreshes label7.
         /// </summary>
-        private void txtCRLEDGERID_KeyDown(object sender, KeyEventArgs e)
+        private void txtDRLEDGERID_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Down)
             {
-                this.ActiveControl = dgvCrLedgerList;
-                if (dgvCrLedgerList.RowCount > 0 && dgvCrLedgerList.SelectedRows.Count > 0)
+                this.ActiveControl = dgvDrLedgerList;
+                if (dgvDrLedgerList.RowCount > 0 && dgvDrLedgerList.SelectedRows.Count > 0)
                 {
-                    int rowcount = dgvCrLedgerList.Rows.Count;
-                    int current = dgvCrLedgerList.SelectedCells[0].OwningRow.Index;
+                    int rowcount = dgvDrLedgerList.Rows.Count;
+                    int current = dgvDrLedgerList.SelectedCells[0].OwningRow.Index;
                     if (current == rowcount - 1)
                     {
                         return;
                     }
                     // clear selection
-                    dgvCrLedgerList.ClearSelection();
+                    dgvDrLedgerList.ClearSelection();
                     // in this case move selection to next row
-                    dgvCrLedgerList.Rows[current + 1].Selected = true;
-                    dgvCrLedgerList.CurrentCell = dgvCrLedgerList.Rows[current + 1].Cells[0];
+                    dgvDrLedgerList.Rows[current + 1].Selected = true;
+                    dgvDrLedgerList.CurrentCell = dgvDrLedgerList.Rows[current + 1].Cells[0];
                 }
             }
-            if (e.KeyCode == Keys.Return && dgvCrLedgerList.Visible && dgvCrLedgerList.Rows.Count > 0)
+            if (e.KeyCode == Keys.Return && dgvDrLedgerList.Visible && dgvDrLedgerList.Rows.Count > 0)
             {
-                txtDRLEDGERID.Text = dgvCrLedgerList.Rows[0].Cells[0].FormattedValue.ToString();
-                txtDRLEDGERNAME.Text = dgvCrLedgerList.Rows[0].Cells[1].FormattedValue.ToString();
-                txtDRLOCATION.Text = dgvCrLedgerList.Rows[0].Cells[4].FormattedValue.ToString();
-                this.dgvCrLedgerList.Focus();
-                dgvCrLedgerList.Visible = false;
+                txtDRLEDGERID.Text = dgvDrLedgerList.Rows[0].Cells[0].FormattedValue.ToString();
+                txtDRLEDGERNAME.Text = dgvDrLedgerList.Rows[0].Cells[1].FormattedValue.ToString();
+                txtDRLOCATION.Text = dgvDrLedgerList.Rows[0].Cells[4].FormattedValue.ToString();
+                this.dgvDrLedgerList.Focus();
+                dgvDrLedgerList.Visible = false;
                 txtDRLOCATION.Focus();
             }
         }
@@ -676,24 +676,24 @@ namespace ElviRel
         /// Shift+Tab hides the lookup so it does not stay open behind the previous control. Hiding
         /// it also lets the form-level key handler act again.
         /// </summary>
-        private void txtCRLEDGERID_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+        private void txtDRLEDGERID_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
             if (e.KeyData == (Keys.Shift | Keys.Tab))
             {
-                this.dgvCrLedgerList.Visible = false;
+                this.dgvDrLedgerList.Visible = false;
             }
         }
         /// <summary>
         /// An empty id clears the shown name. The balance is then recomputed for whatever id
         /// remains, even an empty one.
         /// </summary>
-        private void txtCRLEDGERID_Leave(object sender, EventArgs e)
+        private void txtDRLEDGERID_Leave(object sender, EventArgs e)
         {
             if (string.IsNullOrEmpty(txtDRLEDGERID.Text.Trim()))
             {
                 txtDRLEDGERNAME.Text = "";
             }
-            GETCRADVBAL();
+            GETDRADVBAL();
         }
 
         /// <summary>
@@ -701,7 +701,7 @@ namespace ElviRel
         /// adds the opening row from PCSNP_POPNBAL to the sums of entries where that ledger is on
         /// the Dr side and on the Cr side.
         /// </summary>
-        private void GETCRADVBAL()
+        private void GETDRADVBAL()
         {
             try
             {
@@ -806,26 +806,26 @@ namespace ElviRel
                 con.Close();
             }
         }
-        private void dgvCrLedgerList_KeyDown(object sender, KeyEventArgs e)
+        private void dgvDrLedgerList_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Up)
             {
-                moveCrLedgerUp();
+                moveDrLedgerUp();
             }
             if (e.KeyCode == Keys.Down)
             {
-                moveCrLedgerDown();
+                moveDrLedgerDown();
             }
             // Return in the lookup takes the CurrentCell row; cells 0, 1 and 4 fill id, name and
             // location. The id box already lost focus, so its Leave ran with the earlier text, and
             // the balance is recomputed here.
-            if (e.KeyCode == Keys.Return && dgvCrLedgerList.Rows.Count > 0)
+            if (e.KeyCode == Keys.Return && dgvDrLedgerList.Rows.Count > 0)
             {
-                txtDRLEDGERID.Text = dgvCrLedgerList.Rows[dgvCrLedgerList.CurrentCell.RowIndex].Cells[0].FormattedValue.ToString();
-                txtDRLEDGERNAME.Text = dgvCrLedgerList.Rows[dgvCrLedgerList.CurrentCell.RowIndex].Cells[1].FormattedValue.ToString();
-                txtDRLOCATION.Text = dgvCrLedgerList.Rows[dgvCrLedgerList.CurrentCell.RowIndex].Cells[4].FormattedValue.ToString();
-                dgvCrLedgerList.Visible = false;
-                GETCRADVBAL();
+                txtDRLEDGERID.Text = dgvDrLedgerList.Rows[dgvDrLedgerList.CurrentCell.RowIndex].Cells[0].FormattedValue.ToString();
+                txtDRLEDGERNAME.Text = dgvDrLedgerList.Rows[dgvDrLedgerList.CurrentCell.RowIndex].Cells[1].FormattedValue.ToString();
+                txtDRLOCATION.Text = dgvDrLedgerList.Rows[dgvDrLedgerList.CurrentCell.RowIndex].Cells[4].FormattedValue.ToString();
+                dgvDrLedgerList.Visible = false;
+                GETDRADVBAL();
                 txtDRLOCATION.Focus();
             }
             // Escape returns to the id box with its text selected. The lookup stays visible.
@@ -839,22 +839,22 @@ namespace ElviRel
         /// Stops at the first row and does nothing when no row is selected. Only Selected is
         /// changed here.
         /// </summary>
-        private void moveCrLedgerUp()
+        private void moveDrLedgerUp()
         {
             try
             {
-                if (dgvCrLedgerList.RowCount > 0 && dgvCrLedgerList.SelectedRows.Count > 0)
+                if (dgvDrLedgerList.RowCount > 0 && dgvDrLedgerList.SelectedRows.Count > 0)
                 {
-                    int rowcount = dgvCrLedgerList.Rows.Count;
-                    int current = dgvCrLedgerList.SelectedCells[0].OwningRow.Index;
+                    int rowcount = dgvDrLedgerList.Rows.Count;
+                    int current = dgvDrLedgerList.SelectedCells[0].OwningRow.Index;
                     if (current == 0)
                     {
                         return;
                     }
                     // clear selection
-                    dgvCrLedgerList.ClearSelection();
+                    dgvDrLedgerList.ClearSelection();
                     // in this case move selection to previous row
-                    dgvCrLedgerList.Rows[current - 1].Selected = true;
+                    dgvDrLedgerList.Rows[current - 1].Selected = true;
                 }
             }
             catch (Exception ex)
@@ -865,22 +865,22 @@ namespace ElviRel
         /// <summary>
         /// Stops at the last row and does nothing when no row is selected.
         /// </summary>
-        private void moveCrLedgerDown()
+        private void moveDrLedgerDown()
         {
             try
             {
-                if (dgvCrLedgerList.RowCount > 0 && dgvCrLedgerList.SelectedRows.Count > 0)
+                if (dgvDrLedgerList.RowCount > 0 && dgvDrLedgerList.SelectedRows.Count > 0)
                 {
-                    int rowcount = dgvCrLedgerList.Rows.Count;
-                    int current = dgvCrLedgerList.SelectedCells[0].OwningRow.Index;
+                    int rowcount = dgvDrLedgerList.Rows.Count;
+                    int current = dgvDrLedgerList.SelectedCells[0].OwningRow.Index;
                     if (current == rowcount - 1)
                     {
                         return;
                     }
                     // clear selection
-                    dgvCrLedgerList.ClearSelection();
+                    dgvDrLedgerList.ClearSelection();
                     // in this case move selection to next row
-                    dgvCrLedgerList.Rows[current + 1].Selected = true;
+                    dgvDrLedgerList.Rows[current + 1].Selected = true;
                 }
             }
             catch (Exception ex)
@@ -888,36 +888,36 @@ namespace ElviRel
                 ex.ToString();
             }
         }
-        private void dgvCrLedgerList_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        private void dgvDrLedgerList_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
             // This deselects default row (first row) on binding
-            dgvCrLedgerList.ClearSelection();
+            dgvDrLedgerList.ClearSelection();
         }
 
         /// <summary>
         /// The designer attaches this handler and the other txtDRLEDGERID_ handlers to
         /// txtCRLEDGERID, the line ledger box inside CREDIT INFO. So they read and fill the CR text
-        /// boxes and drive dgvDrLedgerList.
+        /// boxes and drive dgvCrLedgerList.
         /// </summary>
-        private void txtDRLEDGERID_KeyUp(object sender, KeyEventArgs e)
+        private void txtCRLEDGERID_KeyUp(object sender, KeyEventArgs e)
         {
             if (!string.IsNullOrEmpty(txtCRLEDGERID.Text.Trim()))
             {
-                dgvDrLedgerList.Visible = true;
-                dgvDrLedgerList.DataSource = PopulateDrLedgerDataGridView();
-                if (dgvDrLedgerList.Rows.Count > 0)
+                dgvCrLedgerList.Visible = true;
+                dgvCrLedgerList.DataSource = PopulateCrLedgerDataGridView();
+                if (dgvCrLedgerList.Rows.Count > 0)
                 {
-                    dgvDrLedgerList.Rows[0].Selected = true;
-                    dgvDrLedgerList.CurrentCell = dgvDrLedgerList.Rows[0].Cells[0];
+                    dgvCrLedgerList.Rows[0].Selected = true;
+                    dgvCrLedgerList.CurrentCell = dgvCrLedgerList.Rows[0].Cells[0];
                 }
             }
             else
             {
-                dgvDrLedgerList.DataSource = null;
-                dgvDrLedgerList.Visible = false;
+                dgvCrLedgerList.DataSource = null;
+                dgvCrLedgerList.Visible = false;
             }
         }
-        private DataTable PopulateDrLedgerDataGridView()
+        private DataTable PopulateCrLedgerDataGridView()
         {
             try
             {
@@ -949,61 +949,61 @@ namespace ElviRel
         /// <summary>
         /// Typing in the line ledger box hides the tooltip that ADD validation showed on it.
         /// </summary>
-        private void txtDRLEDGERID_KeyPress(object sender, KeyPressEventArgs e)
+        private void txtCRLEDGERID_KeyPress(object sender, KeyPressEventArgs e)
         {
             toolTip.Hide(this.txtCRLEDGERID);
         }
-        private void txtDRLEDGERID_KeyDown(object sender, KeyEventArgs e)
+        private void txtCRLEDGERID_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Down)
             {
-                this.ActiveControl = dgvDrLedgerList;
-                if (dgvDrLedgerList.RowCount > 0 && dgvDrLedgerList.SelectedRows.Count > 0)
+                this.ActiveControl = dgvCrLedgerList;
+                if (dgvCrLedgerList.RowCount > 0 && dgvCrLedgerList.SelectedRows.Count > 0)
                 {
-                    int rowcount = dgvDrLedgerList.Rows.Count;
-                    int current = dgvDrLedgerList.SelectedCells[0].OwningRow.Index;
+                    int rowcount = dgvCrLedgerList.Rows.Count;
+                    int current = dgvCrLedgerList.SelectedCells[0].OwningRow.Index;
                     if (current == rowcount - 1)
                     {
                         return;
                     }
                     // clear selection
-                    dgvDrLedgerList.ClearSelection();
+                    dgvCrLedgerList.ClearSelection();
                     // in this case move selection to next row
-                    dgvDrLedgerList.Rows[current + 1].Selected = true;
-                    dgvDrLedgerList.CurrentCell = dgvDrLedgerList.Rows[current + 1].Cells[0];
+                    dgvCrLedgerList.Rows[current + 1].Selected = true;
+                    dgvCrLedgerList.CurrentCell = dgvCrLedgerList.Rows[current + 1].Cells[0];
                 }
             }
-            if (e.KeyCode == Keys.Return && dgvDrLedgerList.Visible && dgvDrLedgerList.Rows.Count > 0)
+            if (e.KeyCode == Keys.Return && dgvCrLedgerList.Visible && dgvCrLedgerList.Rows.Count > 0)
             {
-                txtCRLEDGERID.Text = dgvDrLedgerList.Rows[0].Cells[0].FormattedValue.ToString();
-                txtCRLEDGERNAME.Text = dgvDrLedgerList.Rows[0].Cells[1].FormattedValue.ToString();
-                txtCRLOCATION.Text = dgvDrLedgerList.Rows[0].Cells[4].FormattedValue.ToString();
-                this.dgvDrLedgerList.Focus();
-                dgvDrLedgerList.Visible = false;
+                txtCRLEDGERID.Text = dgvCrLedgerList.Rows[0].Cells[0].FormattedValue.ToString();
+                txtCRLEDGERNAME.Text = dgvCrLedgerList.Rows[0].Cells[1].FormattedValue.ToString();
+                txtCRLOCATION.Text = dgvCrLedgerList.Rows[0].Cells[4].FormattedValue.ToString();
+                this.dgvCrLedgerList.Focus();
+                dgvCrLedgerList.Visible = false;
                 txtCRLOCATION.Focus();
             }
         }
-        private void txtDRLEDGERID_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+        private void txtCRLEDGERID_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
             if (e.KeyData == (Keys.Shift | Keys.Tab))
             {
-                this.dgvDrLedgerList.Visible = false;
+                this.dgvCrLedgerList.Visible = false;
             }
         }
-        private void txtDRLEDGERID_Leave(object sender, EventArgs e)
+        private void txtCRLEDGERID_Leave(object sender, EventArgs e)
         {
             if (string.IsNullOrEmpty(txtCRLEDGERID.Text.Trim()))
             {
                 txtCRLEDGERNAME.Text = "";
             }
-            GETDRADVBAL();
+            GETCRADVBAL();
         }
 
         /// <summary>
         /// Works out the running balance of the ledger in txtCRLEDGERID and shows it in label12. It
-        /// uses the same three queries as GETCRADVBAL.
+        /// uses the same three queries as GETDRADVBAL.
         /// </summary>
-        private void GETDRADVBAL()
+        private void GETCRADVBAL()
         {
             try
             {
@@ -1078,7 +1078,7 @@ namespace ElviRel
                     tcramt = "0.00";
                 }
 
-                // Same rule as in GETCRADVBAL. The larger side wins, and a tie shows "0.00 Cr.".
+                // Same rule as in GETDRADVBAL. The larger side wins, and a tie shows "0.00 Cr.".
                 if (Convert.ToDouble(tcramt) + Convert.ToDouble(opncramt) >= Convert.ToDouble(tdramt) + Convert.ToDouble(opndramt))
                 {
                     label12.Text = (Convert.ToDouble(tcramt) + Convert.ToDouble(opncramt) - Convert.ToDouble(tdramt) - Convert.ToDouble(opndramt)).ToString("0.00") + " Cr.";
@@ -1101,30 +1101,30 @@ namespace ElviRel
                 con.Close();
             }
         }
-        private void dgvDrLedgerList_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        private void dgvCrLedgerList_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
             // This deselects default row (first row) on binding
-            dgvDrLedgerList.ClearSelection();
+            dgvCrLedgerList.ClearSelection();
         }
-        private void dgvDrLedgerList_KeyDown(object sender, KeyEventArgs e)
+        private void dgvCrLedgerList_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Up)
             {
-                moveDrLedgerUp();
+                moveCrLedgerUp();
             }
             if (e.KeyCode == Keys.Down)
             {
-                moveDrLedgerDown();
+                moveCrLedgerDown();
             }
             // Cells 0, 1 and 4 of the CurrentCell row fill the line ledger's id, name and
             // location. The balance is recomputed here because the id box's Leave already ran.
-            if (e.KeyCode == Keys.Return && dgvDrLedgerList.Rows.Count > 0)
+            if (e.KeyCode == Keys.Return && dgvCrLedgerList.Rows.Count > 0)
             {
-                txtCRLEDGERID.Text = dgvDrLedgerList.Rows[dgvDrLedgerList.CurrentCell.RowIndex].Cells[0].FormattedValue.ToString();
-                txtCRLEDGERNAME.Text = dgvDrLedgerList.Rows[dgvDrLedgerList.CurrentCell.RowIndex].Cells[1].FormattedValue.ToString();
-                txtCRLOCATION.Text = dgvDrLedgerList.Rows[dgvDrLedgerList.CurrentCell.RowIndex].Cells[4].FormattedValue.ToString();
-                dgvDrLedgerList.Visible = false;
-                GETDRADVBAL();
+                txtCRLEDGERID.Text = dgvCrLedgerList.Rows[dgvCrLedgerList.CurrentCell.RowIndex].Cells[0].FormattedValue.ToString();
+                txtCRLEDGERNAME.Text = dgvCrLedgerList.Rows[dgvCrLedgerList.CurrentCell.RowIndex].Cells[1].FormattedValue.ToString();
+                txtCRLOCATION.Text = dgvCrLedgerList.Rows[dgvCrLedgerList.CurrentCell.RowIndex].Cells[4].FormattedValue.ToString();
+                dgvCrLedgerList.Visible = false;
+                GETCRADVBAL();
                 txtCRLOCATION.Focus();
             }
             if (e.KeyCode == Keys.Escape)
@@ -1133,22 +1133,22 @@ namespace ElviRel
                 txtCRLEDGERID.Focus();
             }
         }
-        private void moveDrLedgerUp()
+        private void moveCrLedgerUp()
         {
             try
             {
-                if (dgvDrLedgerList.RowCount > 0 && dgvDrLedgerList.SelectedRows.Count > 0)
+                if (dgvCrLedgerList.RowCount > 0 && dgvCrLedgerList.SelectedRows.Count > 0)
                 {
-                    int rowcount = dgvDrLedgerList.Rows.Count;
-                    int current = dgvDrLedgerList.SelectedCells[0].OwningRow.Index;
+                    int rowcount = dgvCrLedgerList.Rows.Count;
+                    int current = dgvCrLedgerList.SelectedCells[0].OwningRow.Index;
                     if (current == 0)
                     {
                         return;
                     }
                     // clear selection
-                    dgvDrLedgerList.ClearSelection();
+                    dgvCrLedgerList.ClearSelection();
                     // in this case move selection to previous row
-                    dgvDrLedgerList.Rows[current - 1].Selected = true;
+                    dgvCrLedgerList.Rows[current - 1].Selected = true;
                 }
             }
             catch (Exception ex)
@@ -1156,22 +1156,22 @@ namespace ElviRel
                 ex.ToString();
             }
         }
-        private void moveDrLedgerDown()
+        private void moveCrLedgerDown()
         {
             try
             {
-                if (dgvDrLedgerList.RowCount > 0 && dgvDrLedgerList.SelectedRows.Count > 0)
+                if (dgvCrLedgerList.RowCount > 0 && dgvCrLedgerList.SelectedRows.Count > 0)
                 {
-                    int rowcount = dgvDrLedgerList.Rows.Count;
-                    int current = dgvDrLedgerList.SelectedCells[0].OwningRow.Index;
+                    int rowcount = dgvCrLedgerList.Rows.Count;
+                    int current = dgvCrLedgerList.SelectedCells[0].OwningRow.Index;
                     if (current == rowcount - 1)
                     {
                         return;
                     }
                     // clear selection
-                    dgvDrLedgerList.ClearSelection();
+                    dgvCrLedgerList.ClearSelection();
                     // in this case move selection to next row
-                    dgvDrLedgerList.Rows[current + 1].Selected = true;
+                    dgvCrLedgerList.Rows[current + 1].Selected = true;
                 }
             }
             catch (Exception ex)
@@ -1184,7 +1184,7 @@ namespace ElviRel
         /// Accepts digits, control keys and a single '.'. Pasted text is not filtered here;
         /// MaxLength 13 limits its length.
         /// </summary>
-        private void txtDEBITAMOUNT_KeyPress(object sender, KeyPressEventArgs e)
+        private void txtCREDITAMOUNT_KeyPress(object sender, KeyPressEventArgs e)
         {
             toolTip.Hide(this.txtCREDITAMOUNT);
             if (e.KeyChar == '.')
