@@ -1,7 +1,6 @@
 namespace ElviRel
 {
     using System;
-    using System.Collections;
     using System.Data;
     using System.Linq;
     using System.Management;
@@ -28,9 +27,9 @@ namespace ElviRel
                 // the first match, so the last matching row wins. An empty or non-numeric MRP or
                 // rate, in the boxes or in a compared cell, throws into the catch before anything
                 // is written.
-                foreach (DataGridViewRow row in (IEnumerable) this.dgvITEM.Rows)
+                foreach (DataGridViewRow row in this.dgvITEM.Rows)
                 {
-                    if (row.Cells[3].FormattedValue.ToString().Equals(this.cmbPARTICULAR.Text.Trim()) && (Convert.ToDouble(row.Cells[4].FormattedValue).ToString("0.00").Equals(Convert.ToDouble(this.txtMRP.Text.Trim()).ToString("0.00")) && (Convert.ToDouble(row.Cells[5].FormattedValue).ToString("0.00").Equals(Convert.ToDouble(this.txtPURCOST.Text.Trim()).ToString("0.00")) && row.Cells[0x15].FormattedValue.ToString().Equals(this.particulartype))))
+                    if (row.Cells[3].FormattedValue.ToString().Equals(this.cmbPARTICULAR.Text.Trim()) && (Convert.ToDouble(row.Cells[4].FormattedValue).ToString("0.00").Equals(Convert.ToDouble(this.txtMRP.Text.Trim()).ToString("0.00")) && (Convert.ToDouble(row.Cells[5].FormattedValue).ToString("0.00").Equals(Convert.ToDouble(this.txtPURCOST.Text.Trim()).ToString("0.00")) && row.Cells[21].FormattedValue.ToString().Equals(this.particulartype))))
                     {
                         this.prowindex = row.Index;
                     }
@@ -141,8 +140,8 @@ namespace ElviRel
                                         this.calVAT2 = (this.calTaxAmt * this.vat2) / 100.0;
                                         this.cessamt = (this.calTaxAmt * this.cessper) / 100.0;
                                         // Total tax is the sum of the two halves, each already
-                                        // rounded to paisa, so column 14 matches columns 0x10 plus
-                                        // 0x12. Example: taxable 100.05 at 9% + 9% gives 9.0045
+                                        // rounded to paisa, so column 14 matches columns 16 plus
+                                        // 18. Example: taxable 100.05 at 9% + 9% gives 9.0045
                                         // per half, 9.00 each, and tax 18.00. Taking 18% of the
                                         // whole would round to 18.01.
                                         this.calVAT = Math.Round(this.calVAT1, 2, MidpointRounding.ToEven) + Math.Round(this.calVAT2, 2, MidpointRounding.ToEven);
@@ -216,7 +215,7 @@ namespace ElviRel
                             this.nontax = this.calTaxAmt;
                             this.calTaxAmt = 0.0;
                         }
-                        // Columns 1–3 and 0x15 are left alone. The serial number stays, and
+                        // Columns 1–3 and 21 are left alone. The serial number stays, and
                         // particular and type already equal the entry because they were match
                         // keys. MRP and rate are rewritten with the box text as typed, not at the
                         // two decimals used for matching.
@@ -234,10 +233,10 @@ namespace ElviRel
                         this.dgvITEM[13, this.prowindex].Value = Math.Round(this.nontax, 2, MidpointRounding.ToEven);
                         this.dgvITEM[14, this.prowindex].Value = Math.Round(this.calVAT, 2, MidpointRounding.ToEven);
                         this.dgvITEM[15, this.prowindex].Value = this.vat1;
-                        this.dgvITEM[0x10, this.prowindex].Value = Math.Round(this.calVAT1, 2, MidpointRounding.ToEven);
-                        this.dgvITEM[0x11, this.prowindex].Value = this.vat2;
-                        this.dgvITEM[0x12, this.prowindex].Value = Math.Round(this.calVAT2, 2, MidpointRounding.ToEven);
-                        this.dgvITEM[0x13, this.prowindex].Value = this.cessper;
+                        this.dgvITEM[16, this.prowindex].Value = Math.Round(this.calVAT1, 2, MidpointRounding.ToEven);
+                        this.dgvITEM[17, this.prowindex].Value = this.vat2;
+                        this.dgvITEM[18, this.prowindex].Value = Math.Round(this.calVAT2, 2, MidpointRounding.ToEven);
+                        this.dgvITEM[19, this.prowindex].Value = this.cessper;
                         this.dgvITEM[20, this.prowindex].Value = Math.Round(this.cessamt, 2, MidpointRounding.ToEven);
                     }
                     else
@@ -385,7 +384,7 @@ namespace ElviRel
                         this.row = this.dgvITEM.Rows.Count - 1;
                         // Cells are filled with the same values, in the same order, as the TH_
                         // fields written in the bound-table path: column 1 is TH_SNO and so on
-                        // through 0x15 as TH_TripTYPE.
+                        // through 21 as TH_TripTYPE.
                         this.dgvITEM[1, this.row].Value = num;
                         // Column 2 (TH_VEHICLENO in the table) starts blank for a new line.
                         this.dgvITEM[2, this.row].Value = "";
@@ -402,12 +401,12 @@ namespace ElviRel
                         this.dgvITEM[13, this.row].Value = Math.Round(this.nontax, 2, MidpointRounding.ToEven);
                         this.dgvITEM[14, this.row].Value = Math.Round(this.calVAT, 2, MidpointRounding.ToEven);
                         this.dgvITEM[15, this.row].Value = this.vat1;
-                        this.dgvITEM[0x10, this.row].Value = Math.Round(this.calVAT1, 2, MidpointRounding.ToEven);
-                        this.dgvITEM[0x11, this.row].Value = this.vat2;
-                        this.dgvITEM[0x12, this.row].Value = Math.Round(this.calVAT2, 2, MidpointRounding.ToEven);
-                        this.dgvITEM[0x13, this.row].Value = this.cessper;
+                        this.dgvITEM[16, this.row].Value = Math.Round(this.calVAT1, 2, MidpointRounding.ToEven);
+                        this.dgvITEM[17, this.row].Value = this.vat2;
+                        this.dgvITEM[18, this.row].Value = Math.Round(this.calVAT2, 2, MidpointRounding.ToEven);
+                        this.dgvITEM[19, this.row].Value = this.cessper;
                         this.dgvITEM[20, this.row].Value = Math.Round(this.cessamt, 2, MidpointRounding.ToEven);
-                        this.dgvITEM[0x15, this.row].Value = this.particulartype;
+                        this.dgvITEM[21, this.row].Value = this.particulartype;
                     }
                 }
                 else if (this.prowindex == -1)
@@ -567,12 +566,12 @@ namespace ElviRel
                         this.dgvITEM[13, this.row].Value = Math.Round(this.nontax, 2, MidpointRounding.ToEven);
                         this.dgvITEM[14, this.row].Value = Math.Round(this.calVAT, 2, MidpointRounding.ToEven);
                         this.dgvITEM[15, this.row].Value = this.vat1;
-                        this.dgvITEM[0x10, this.row].Value = Math.Round(this.calVAT1, 2, MidpointRounding.ToEven);
-                        this.dgvITEM[0x11, this.row].Value = this.vat2;
-                        this.dgvITEM[0x12, this.row].Value = Math.Round(this.calVAT2, 2, MidpointRounding.ToEven);
-                        this.dgvITEM[0x13, this.row].Value = this.cessper;
+                        this.dgvITEM[16, this.row].Value = Math.Round(this.calVAT1, 2, MidpointRounding.ToEven);
+                        this.dgvITEM[17, this.row].Value = this.vat2;
+                        this.dgvITEM[18, this.row].Value = Math.Round(this.calVAT2, 2, MidpointRounding.ToEven);
+                        this.dgvITEM[19, this.row].Value = this.cessper;
                         this.dgvITEM[20, this.row].Value = Math.Round(this.cessamt, 2, MidpointRounding.ToEven);
-                        this.dgvITEM[0x15, this.row].Value = this.particulartype;
+                        this.dgvITEM[21, this.row].Value = this.particulartype;
                     }
                     else
                     {
@@ -881,10 +880,10 @@ namespace ElviRel
                     this.dgvITEM[13, this.prowindex].Value = Math.Round(this.nontax, 2, MidpointRounding.ToEven);
                     this.dgvITEM[14, this.prowindex].Value = Math.Round(this.calVAT, 2, MidpointRounding.ToEven);
                     this.dgvITEM[15, this.prowindex].Value = this.vat1;
-                    this.dgvITEM[0x10, this.prowindex].Value = Math.Round(this.calVAT1, 2, MidpointRounding.ToEven);
-                    this.dgvITEM[0x11, this.prowindex].Value = this.vat2;
-                    this.dgvITEM[0x12, this.prowindex].Value = Math.Round(this.calVAT2, 2, MidpointRounding.ToEven);
-                    this.dgvITEM[0x13, this.prowindex].Value = this.cessper;
+                    this.dgvITEM[16, this.prowindex].Value = Math.Round(this.calVAT1, 2, MidpointRounding.ToEven);
+                    this.dgvITEM[17, this.prowindex].Value = this.vat2;
+                    this.dgvITEM[18, this.prowindex].Value = Math.Round(this.calVAT2, 2, MidpointRounding.ToEven);
+                    this.dgvITEM[19, this.prowindex].Value = this.cessper;
                     this.dgvITEM[20, this.prowindex].Value = Math.Round(this.cessamt, 2, MidpointRounding.ToEven);
                 }
             }
