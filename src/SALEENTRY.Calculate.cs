@@ -18,7 +18,7 @@ namespace ElviRel
             try
             {
                 // Used only by the paths that add a line.
-                int num = 0;
+                int rowno = 0;
                 // Reset on each call so a match from an earlier line item is never reused.
                 this.prowindex = -1;
                 this.cessamt = 0.0;
@@ -247,13 +247,13 @@ namespace ElviRel
                             // count, so serials stay unique after rows are removed: 1, 2, 5 gives
                             // 6. A null cell converts to 0 and never raises the maximum. A
                             // non-numeric one throws into the catch.
-                            num = this.dgvITEM.Rows.Cast<DataGridViewRow>().Max<DataGridViewRow>(r => Convert.ToInt32(r.Cells[1].Value));
-                            num++;
+                            rowno = this.dgvITEM.Rows.Cast<DataGridViewRow>().Max<DataGridViewRow>(r => Convert.ToInt32(r.Cells[1].Value));
+                            rowno++;
                         }
                         else
                         {
                             // Reached only when the grid has no rows at all.
-                            num = 1;
+                            rowno = 1;
                         }
                         // Same amount and quantity rule as the match path above.
                         if (string.IsNullOrEmpty(this.txtAMOUNT.Text.Trim()))
@@ -385,7 +385,7 @@ namespace ElviRel
                         // Cells are filled with the same values, in the same order, as the TH_
                         // fields written in the bound-table path: column 1 is TH_SNO and so on
                         // through 21 as TH_TripTYPE.
-                        this.dgvITEM[1, this.row].Value = num;
+                        this.dgvITEM[1, this.row].Value = rowno;
                         // Column 2 (TH_VEHICLENO in the table) starts blank for a new line.
                         this.dgvITEM[2, this.row].Value = "";
                         this.dgvITEM[3, this.row].Value = this.cmbPARTICULAR.Text.Trim();
@@ -417,12 +417,12 @@ namespace ElviRel
                     {
                         if (this.dgvITEM.Rows.Count > 0)
                         {
-                            num = this.dgvITEM.Rows.Cast<DataGridViewRow>().Max<DataGridViewRow>(r => Convert.ToInt32(r.Cells[1].Value));
-                            num++;
+                            rowno = this.dgvITEM.Rows.Cast<DataGridViewRow>().Max<DataGridViewRow>(r => Convert.ToInt32(r.Cells[1].Value));
+                            rowno++;
                         }
                         else
                         {
-                            num = 1;
+                            rowno = 1;
                         }
                         // Same amount and quantity rule as the match path above.
                         if (string.IsNullOrEmpty(this.txtAMOUNT.Text.Trim()))
@@ -551,7 +551,7 @@ namespace ElviRel
                         }
                         this.dgvITEM.Rows.Add();
                         this.row = this.dgvITEM.Rows.Count - 1;
-                        this.dgvITEM[1, this.row].Value = num;
+                        this.dgvITEM[1, this.row].Value = rowno;
                         this.dgvITEM[2, this.row].Value = "";
                         this.dgvITEM[3, this.row].Value = this.cmbPARTICULAR.Text.Trim();
                         this.dgvITEM[4, this.row].Value = this.txtMRP.Text.Trim();
@@ -579,12 +579,12 @@ namespace ElviRel
                         {
                             // Same serial rule as the grid paths. Here the cells come from the
                             // bound table.
-                            num = this.dgvITEM.Rows.Cast<DataGridViewRow>().Max<DataGridViewRow>(r => Convert.ToInt32(r.Cells[1].Value));
-                            num++;
+                            rowno = this.dgvITEM.Rows.Cast<DataGridViewRow>().Max<DataGridViewRow>(r => Convert.ToInt32(r.Cells[1].Value));
+                            rowno++;
                         }
                         else
                         {
-                            num = 1;
+                            rowno = 1;
                         }
                         // Same amount and quantity rule as the match path above.
                         if (string.IsNullOrEmpty(this.txtAMOUNT.Text.Trim()))
@@ -716,7 +716,7 @@ namespace ElviRel
                         // throws into the catch.
                         DataTable dataSource = this.dgvITEM.DataSource as DataTable;
                         DataRow row = dataSource.NewRow();
-                        row["TH_SNO"] = num;
+                        row["TH_SNO"] = rowno;
                         row["TH_VEHICLENO"] = "";
                         row["TH_PARTICULAR"] = this.cmbPARTICULAR.Text.Trim();
                         row["TH_MRP"] = this.txtMRP.Text.Trim();
