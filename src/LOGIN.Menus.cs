@@ -272,7 +272,7 @@ namespace ElviRel
                     // Open child forms are closed before the firm chooser is shown, so no screen
                     // stays bound to the previous firm.
                     closeAllActiveForm();
-                    CHOOSEFIRM chooseFIRM = Application.OpenForms.OfType<CHOOSEFIRM>().FirstOrDefault() ?? new CHOOSEFIRM();
+                    CHOOSEFIRM chooseFIRM = (CHOOSEFIRM)IsFormAlreadyOpen(typeof(CHOOSEFIRM)) ?? new CHOOSEFIRM();
                     // gettype is handed to the new chooser through the delegate before it is
                     // shown, so the chooser has it when it loads.
                     delULEVEL delEDULEVEL = new delULEVEL(chooseFIRM.SLVLDATA);
@@ -330,7 +330,7 @@ namespace ElviRel
 #if ABSENT_FORMS
         private void cOMPANYMODIFICATIONToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            COMPANYMODIFICATION compMod = Application.OpenForms.OfType<COMPANYMODIFICATION>().FirstOrDefault() ?? new COMPANYMODIFICATION();
+            COMPANYMODIFICATION compMod = (COMPANYMODIFICATION)IsFormAlreadyOpen(typeof(COMPANYMODIFICATION)) ?? new COMPANYMODIFICATION();
             // Every opener follows this pattern: a new form is shown, owned by this window, only
             // when no form of that type is open already. Owning it keeps the child above this
             // window and closes it along with this window.
@@ -350,7 +350,7 @@ namespace ElviRel
 #if ABSENT_FORMS
         private void dELETEDATAToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            DELETEDATA deldata = Application.OpenForms.OfType<DELETEDATA>().FirstOrDefault() ?? new DELETEDATA();
+            DELETEDATA deldata = (DELETEDATA)IsFormAlreadyOpen(typeof(DELETEDATA)) ?? new DELETEDATA();
             if (IsFormAlreadyOpen(typeof(DELETEDATA)) == null)
             {
                 deldata.Owner = this;
@@ -366,7 +366,7 @@ namespace ElviRel
 
         private void mULTIPLEVOUCHERMULTILEDGERRECEIPTToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            MULTIVOUCHERMULTILEDGERRECEIPT multiple = Application.OpenForms.OfType<MULTIVOUCHERMULTILEDGERRECEIPT>().FirstOrDefault() ?? new MULTIVOUCHERMULTILEDGERRECEIPT();
+            MULTIVOUCHERMULTILEDGERRECEIPT multiple = (MULTIVOUCHERMULTILEDGERRECEIPT)IsFormAlreadyOpen(typeof(MULTIVOUCHERMULTILEDGERRECEIPT)) ?? new MULTIVOUCHERMULTILEDGERRECEIPT();
             if (IsFormAlreadyOpen(typeof(MULTIVOUCHERMULTILEDGERRECEIPT)) == null)
             {
                 multiple.Owner = this;
@@ -382,7 +382,7 @@ namespace ElviRel
 
         private void mULTIPLEVOUCHERMULTILEDGERPAYMENTToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            MULTIVOUCHERMULTILEDGERPAYMENT multiple = Application.OpenForms.OfType<MULTIVOUCHERMULTILEDGERPAYMENT>().FirstOrDefault() ?? new MULTIVOUCHERMULTILEDGERPAYMENT();
+            MULTIVOUCHERMULTILEDGERPAYMENT multiple = (MULTIVOUCHERMULTILEDGERPAYMENT)IsFormAlreadyOpen(typeof(MULTIVOUCHERMULTILEDGERPAYMENT)) ?? new MULTIVOUCHERMULTILEDGERPAYMENT();
             if (IsFormAlreadyOpen(typeof(MULTIVOUCHERMULTILEDGERPAYMENT)) == null)
             {
                 multiple.Owner = this;
@@ -399,7 +399,7 @@ namespace ElviRel
 #if ABSENT_FORMS
         private void dATABASEBACKUPToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            DATABASEBACKUP db = Application.OpenForms.OfType<DATABASEBACKUP>().FirstOrDefault() ?? new DATABASEBACKUP();
+            DATABASEBACKUP db = (DATABASEBACKUP)IsFormAlreadyOpen(typeof(DATABASEBACKUP)) ?? new DATABASEBACKUP();
             if (IsFormAlreadyOpen(typeof(DATABASEBACKUP)) == null)
             {
                 db.Owner = this;
@@ -415,7 +415,7 @@ namespace ElviRel
 
         private void eXPORTALLLEDGERToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            EXPORTALLLEDGER get = Application.OpenForms.OfType<EXPORTALLLEDGER>().FirstOrDefault() ?? new EXPORTALLLEDGER();
+            EXPORTALLLEDGER get = (EXPORTALLLEDGER)IsFormAlreadyOpen(typeof(EXPORTALLLEDGER)) ?? new EXPORTALLLEDGER();
             if (IsFormAlreadyOpen(typeof(EXPORTALLLEDGER)) == null)
             {
                 get.Owner = this;
@@ -432,7 +432,7 @@ namespace ElviRel
         {
             // The button and the menu item open the same screen, so the permission applied in
             // MENUENABLEDDISABLED governs both.
-            EXPORTALLLEDGER get = Application.OpenForms.OfType<EXPORTALLLEDGER>().FirstOrDefault() ?? new EXPORTALLLEDGER();
+            EXPORTALLLEDGER get = (EXPORTALLLEDGER)IsFormAlreadyOpen(typeof(EXPORTALLLEDGER)) ?? new EXPORTALLLEDGER();
             if (IsFormAlreadyOpen(typeof(EXPORTALLLEDGER)) == null)
             {
                 get.Owner = this;
@@ -448,7 +448,7 @@ namespace ElviRel
         private void btnCONFIGURE_Click(object sender, EventArgs e)
 
         {
-            CONFIGUREDATABASE config = Application.OpenForms.OfType<CONFIGUREDATABASE>().FirstOrDefault() ?? new CONFIGUREDATABASE();
+            CONFIGUREDATABASE config = (CONFIGUREDATABASE)IsFormAlreadyOpen(typeof(CONFIGUREDATABASE)) ?? new CONFIGUREDATABASE();
             if (IsFormAlreadyOpen(typeof(CONFIGUREDATABASE)) == null)
             {
                  config.Owner = this;
@@ -464,7 +464,7 @@ namespace ElviRel
 #if ABSENT_FORMS
         private void wORKORDERENTRYToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            WORKORDER wo = Application.OpenForms.OfType<WORKORDER>().FirstOrDefault() ?? new WORKORDER();
+            WORKORDER wo = (WORKORDER)IsFormAlreadyOpen(typeof(WORKORDER)) ?? new WORKORDER();
             if (IsFormAlreadyOpen(typeof(WORKORDER)) == null)
             {
                 wo.Owner = this;
@@ -480,7 +480,7 @@ namespace ElviRel
 
         private void lOCATIONOUTSTANDINGREPORTToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            LOCATIONLEDGERREPORTFORM locoutst = Application.OpenForms.OfType<LOCATIONLEDGERREPORTFORM>().FirstOrDefault() ?? new LOCATIONLEDGERREPORTFORM();
+            LOCATIONLEDGERREPORTFORM locoutst = (LOCATIONLEDGERREPORTFORM)IsFormAlreadyOpen(typeof(LOCATIONLEDGERREPORTFORM)) ?? new LOCATIONLEDGERREPORTFORM();
             if (IsFormAlreadyOpen(typeof(LOCATIONLEDGERREPORTFORM)) == null)
             {
                 locoutst.Owner = this;
@@ -496,7 +496,7 @@ namespace ElviRel
 #if ABSENT_FORMS
         private void btnCROUTE_Click(object sender, EventArgs e)
         {
-            CREATELOCATION cu = Application.OpenForms.OfType<CREATELOCATION>().FirstOrDefault() ?? new CREATELOCATION();
+            CREATELOCATION cu = (CREATELOCATION)IsFormAlreadyOpen(typeof(CREATELOCATION)) ?? new CREATELOCATION();
             if (IsFormAlreadyOpen(typeof(CREATELOCATION)) == null)
             {
                 cu.Owner = this;
@@ -513,7 +513,7 @@ namespace ElviRel
 #if ABSENT_FORMS
         private void cREATEFIRMToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CREATEFIRM firm = Application.OpenForms.OfType<CREATEFIRM>().FirstOrDefault() ?? new CREATEFIRM();
+            CREATEFIRM firm = (CREATEFIRM)IsFormAlreadyOpen(typeof(CREATEFIRM)) ?? new CREATEFIRM();
             if (IsFormAlreadyOpen(typeof(CREATEFIRM)) == null)
             {
                 firm.Owner = this;
@@ -532,7 +532,7 @@ namespace ElviRel
         {
             // The reference setup entry opens the transaction type screen, the same one
             // btnREFSETUP opens.
-            TRANSACTIONTYPE tra = Application.OpenForms.OfType<TRANSACTIONTYPE>().FirstOrDefault() ?? new TRANSACTIONTYPE();
+            TRANSACTIONTYPE tra = (TRANSACTIONTYPE)IsFormAlreadyOpen(typeof(TRANSACTIONTYPE)) ?? new TRANSACTIONTYPE();
             if (IsFormAlreadyOpen(typeof(TRANSACTIONTYPE)) == null)
             {
                 tra.Owner = this;
@@ -567,7 +567,7 @@ namespace ElviRel
         private void btnCREATEPRODUCT_Click(object sender, EventArgs e)
         {
 
-            PARTICULARMASTER product = Application.OpenForms.OfType<PARTICULARMASTER>().FirstOrDefault() ?? new PARTICULARMASTER();
+            PARTICULARMASTER product = (PARTICULARMASTER)IsFormAlreadyOpen(typeof(PARTICULARMASTER)) ?? new PARTICULARMASTER();
             if (IsFormAlreadyOpen(typeof(PARTICULARMASTER)) == null)
             {
                 product.Owner = this;
@@ -584,7 +584,7 @@ namespace ElviRel
 #if ABSENT_FORMS
         private void cHANGEPASSWORDToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CHANGEPASSWORD chanpass = Application.OpenForms.OfType<CHANGEPASSWORD>().FirstOrDefault() ?? new CHANGEPASSWORD();
+            CHANGEPASSWORD chanpass = (CHANGEPASSWORD)IsFormAlreadyOpen(typeof(CHANGEPASSWORD)) ?? new CHANGEPASSWORD();
             // The change-password form receives the current user id, password and gettype before
             // it is shown, so they are already set when it loads.
             delPASSCP delpasscp = new delPASSCP(chanpass.DATA);
@@ -604,7 +604,7 @@ namespace ElviRel
 
         private void btnSALEENTRY_Click(object sender, EventArgs e)
         {
-            SALEENTRY sale = Application.OpenForms.OfType<SALEENTRY>().FirstOrDefault() ?? new SALEENTRY();
+            SALEENTRY sale = (SALEENTRY)IsFormAlreadyOpen(typeof(SALEENTRY)) ?? new SALEENTRY();
             if (IsFormAlreadyOpen(typeof(SALEENTRY)) == null)
             {
                 sale.Owner = this;
@@ -619,7 +619,7 @@ namespace ElviRel
 
         private void sALEENTRYToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SALEENTRY sale = Application.OpenForms.OfType<SALEENTRY>().FirstOrDefault() ?? new SALEENTRY();
+            SALEENTRY sale = (SALEENTRY)IsFormAlreadyOpen(typeof(SALEENTRY)) ?? new SALEENTRY();
             if (IsFormAlreadyOpen(typeof(SALEENTRY)) == null)
             {
                 sale.Owner = this;
@@ -634,7 +634,7 @@ namespace ElviRel
 
         private void btnPURCHASEENTRY_Click(object sender, EventArgs e)
         {
-            PURCHASEENTRY purchase = Application.OpenForms.OfType<PURCHASEENTRY>().FirstOrDefault() ?? new PURCHASEENTRY();
+            PURCHASEENTRY purchase = (PURCHASEENTRY)IsFormAlreadyOpen(typeof(PURCHASEENTRY)) ?? new PURCHASEENTRY();
             if (IsFormAlreadyOpen(typeof(PURCHASEENTRY)) == null)
             {
                 purchase.Owner = this;
@@ -649,7 +649,7 @@ namespace ElviRel
 
         private void pURCHASEENTRYToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            PURCHASEENTRY purchase = Application.OpenForms.OfType<PURCHASEENTRY>().FirstOrDefault() ?? new PURCHASEENTRY();
+            PURCHASEENTRY purchase = (PURCHASEENTRY)IsFormAlreadyOpen(typeof(PURCHASEENTRY)) ?? new PURCHASEENTRY();
             if (IsFormAlreadyOpen(typeof(PURCHASEENTRY)) == null)
             {
                 purchase.Owner = this;
@@ -664,7 +664,7 @@ namespace ElviRel
 
         private void btnISSUEPURCHASEREPORT_Click(object sender, EventArgs e)
         {
-            PURCHASEREPORT pi = Application.OpenForms.OfType<PURCHASEREPORT>().FirstOrDefault() ?? new PURCHASEREPORT();
+            PURCHASEREPORT pi = (PURCHASEREPORT)IsFormAlreadyOpen(typeof(PURCHASEREPORT)) ?? new PURCHASEREPORT();
             if (IsFormAlreadyOpen(typeof(PURCHASEREPORT)) == null)
             {
                 pi.Owner = this;
@@ -680,7 +680,7 @@ namespace ElviRel
 #if ABSENT_FORMS
         private void cREATEUSERToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CREATEUSER crtuser = Application.OpenForms.OfType<CREATEUSER>().FirstOrDefault() ?? new CREATEUSER();
+            CREATEUSER crtuser = (CREATEUSER)IsFormAlreadyOpen(typeof(CREATEUSER)) ?? new CREATEUSER();
             if (IsFormAlreadyOpen(typeof(CREATEUSER)) == null)
             {
                 crtuser.Owner = this;
@@ -697,7 +697,7 @@ namespace ElviRel
 #if ABSENT_FORMS
         private void btnTRANSFERBAL_Click(object sender, EventArgs e)
         {
-            TRANSFEROPNBALANCE trans = Application.OpenForms.OfType<TRANSFEROPNBALANCE>().FirstOrDefault() ?? new TRANSFEROPNBALANCE();
+            TRANSFEROPNBALANCE trans = (TRANSFEROPNBALANCE)IsFormAlreadyOpen(typeof(TRANSFEROPNBALANCE)) ?? new TRANSFEROPNBALANCE();
             if (IsFormAlreadyOpen(typeof(TRANSFEROPNBALANCE)) == null)
             {
                 trans.Owner = this;
@@ -713,7 +713,7 @@ namespace ElviRel
 
         private void iSSUEPURCHASEREPORTToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            PURCHASEREPORT ms = Application.OpenForms.OfType<PURCHASEREPORT>().FirstOrDefault() ?? new PURCHASEREPORT();
+            PURCHASEREPORT ms = (PURCHASEREPORT)IsFormAlreadyOpen(typeof(PURCHASEREPORT)) ?? new PURCHASEREPORT();
             if (IsFormAlreadyOpen(typeof(PURCHASEREPORT)) == null)
             {
                 ms.Owner = this;
@@ -729,7 +729,7 @@ namespace ElviRel
 #if ABSENT_FORMS
         private void cREATEPRODUCTToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            PARTICULARMASTER chnan = Application.OpenForms.OfType<PARTICULARMASTER>().FirstOrDefault() ?? new PARTICULARMASTER();
+            PARTICULARMASTER chnan = (PARTICULARMASTER)IsFormAlreadyOpen(typeof(PARTICULARMASTER)) ?? new PARTICULARMASTER();
             if (IsFormAlreadyOpen(typeof(PARTICULARMASTER)) == null)
             {
                 chnan.Owner = this;
@@ -745,7 +745,7 @@ namespace ElviRel
 
         private void btnPARTYOUTSTANDING_Click(object sender, EventArgs e)
         {
-            LEDGERREPORTFORM part = Application.OpenForms.OfType<LEDGERREPORTFORM>().FirstOrDefault() ?? new LEDGERREPORTFORM();
+            LEDGERREPORTFORM part = (LEDGERREPORTFORM)IsFormAlreadyOpen(typeof(LEDGERREPORTFORM)) ?? new LEDGERREPORTFORM();
             if (IsFormAlreadyOpen(typeof(LEDGERREPORTFORM)) == null)
             {
                 part.Owner = this;
@@ -760,7 +760,7 @@ namespace ElviRel
 
         private void pARTYOUTSTANDINGREPORTToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            LEDGERREPORTFORM part = Application.OpenForms.OfType<LEDGERREPORTFORM>().FirstOrDefault() ?? new LEDGERREPORTFORM();
+            LEDGERREPORTFORM part = (LEDGERREPORTFORM)IsFormAlreadyOpen(typeof(LEDGERREPORTFORM)) ?? new LEDGERREPORTFORM();
             if (IsFormAlreadyOpen(typeof(LEDGERREPORTFORM)) == null)
             {
                 part.Owner = this;
@@ -776,7 +776,7 @@ namespace ElviRel
 #if ABSENT_FORMS
         private void btnSESSION_Click(object sender, EventArgs e)
         {
-            CREATEDELETESESSION cdses = Application.OpenForms.OfType<CREATEDELETESESSION>().FirstOrDefault() ?? new CREATEDELETESESSION();
+            CREATEDELETESESSION cdses = (CREATEDELETESESSION)IsFormAlreadyOpen(typeof(CREATEDELETESESSION)) ?? new CREATEDELETESESSION();
             delPASSCP delpasscp = new delPASSCP(cdses.DATA);
             // Unlike the change-password screen, this passes passuid rather than textuid as the
             // user identity.
@@ -797,7 +797,7 @@ namespace ElviRel
 #if ABSENT_FORMS
         private void uSERPERMISSIONToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            USERPERMISSION use = Application.OpenForms.OfType<USERPERMISSION>().FirstOrDefault() ?? new USERPERMISSION();
+            USERPERMISSION use = (USERPERMISSION)IsFormAlreadyOpen(typeof(USERPERMISSION)) ?? new USERPERMISSION();
             if (IsFormAlreadyOpen(typeof(USERPERMISSION)) == null)
             {
                 use.Owner = this;
@@ -814,7 +814,7 @@ namespace ElviRel
 #if ABSENT_FORMS
         private void tAXCODESETUPToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            TAXCODESETUP ts = Application.OpenForms.OfType<TAXCODESETUP>().FirstOrDefault() ?? new TAXCODESETUP();
+            TAXCODESETUP ts = (TAXCODESETUP)IsFormAlreadyOpen(typeof(TAXCODESETUP)) ?? new TAXCODESETUP();
             if (IsFormAlreadyOpen(typeof(TAXCODESETUP)) == null)
             {
                 ts.Owner = this;
@@ -831,7 +831,7 @@ namespace ElviRel
 #if ABSENT_FORMS
         private void tAXSTRUCTUREToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            TAXSTRUCTURE ts = Application.OpenForms.OfType<TAXSTRUCTURE>().FirstOrDefault() ?? new TAXSTRUCTURE();
+            TAXSTRUCTURE ts = (TAXSTRUCTURE)IsFormAlreadyOpen(typeof(TAXSTRUCTURE)) ?? new TAXSTRUCTURE();
             if (IsFormAlreadyOpen(typeof(TAXSTRUCTURE)) == null)
             {
                 ts.Owner = this;
@@ -848,7 +848,7 @@ namespace ElviRel
 #if ABSENT_FORMS
         private void sETTLEMENTMASTERToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SETTLEMENTMODEMASTER settle = Application.OpenForms.OfType<SETTLEMENTMODEMASTER>().FirstOrDefault() ?? new SETTLEMENTMODEMASTER();
+            SETTLEMENTMODEMASTER settle = (SETTLEMENTMODEMASTER)IsFormAlreadyOpen(typeof(SETTLEMENTMODEMASTER)) ?? new SETTLEMENTMODEMASTER();
             if (IsFormAlreadyOpen(typeof(SETTLEMENTMODEMASTER)) == null)
             {
                 settle.Owner = this;
@@ -864,7 +864,7 @@ namespace ElviRel
 
         private void fIRMFINYEARMASTERToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FIRMFINYEARMASTER fff = Application.OpenForms.OfType<FIRMFINYEARMASTER>().FirstOrDefault() ?? new FIRMFINYEARMASTER();
+            FIRMFINYEARMASTER fff = (FIRMFINYEARMASTER)IsFormAlreadyOpen(typeof(FIRMFINYEARMASTER)) ?? new FIRMFINYEARMASTER();
             if (IsFormAlreadyOpen(typeof(FIRMFINYEARMASTER)) == null)
             {
                 fff.Owner = this;
@@ -882,7 +882,7 @@ namespace ElviRel
         {
             // The ledger master is what the CREATE LEDGER permission and the party master controls
             // open.
-            LEDGERMASTER pm = Application.OpenForms.OfType<LEDGERMASTER>().FirstOrDefault() ?? new LEDGERMASTER();
+            LEDGERMASTER pm = (LEDGERMASTER)IsFormAlreadyOpen(typeof(LEDGERMASTER)) ?? new LEDGERMASTER();
             if (IsFormAlreadyOpen(typeof(LEDGERMASTER)) == null)
             {
                 pm.Owner = this;
@@ -901,7 +901,7 @@ namespace ElviRel
         {
             // The create-location permission drives this route-named menu item, which opens the
             // location screen.
-            CREATELOCATION cu = Application.OpenForms.OfType<CREATELOCATION>().FirstOrDefault() ?? new CREATELOCATION();
+            CREATELOCATION cu = (CREATELOCATION)IsFormAlreadyOpen(typeof(CREATELOCATION)) ?? new CREATELOCATION();
             if (IsFormAlreadyOpen(typeof(CREATELOCATION)) == null)
             {
                 cu.Owner = this;
@@ -918,7 +918,7 @@ namespace ElviRel
 #if ABSENT_FORMS
         private void btnPARTYMASTER_Click(object sender, EventArgs e)
         {
-            LEDGERMASTER pm = Application.OpenForms.OfType<LEDGERMASTER>().FirstOrDefault() ?? new LEDGERMASTER();
+            LEDGERMASTER pm = (LEDGERMASTER)IsFormAlreadyOpen(typeof(LEDGERMASTER)) ?? new LEDGERMASTER();
             if (IsFormAlreadyOpen(typeof(LEDGERMASTER)) == null)
             {
                 pm.Owner = this;
@@ -937,7 +937,7 @@ namespace ElviRel
         {
             // This button is not touched by MENUENABLEDDISABLED, so its enabled state comes only
             // from its initial setting.
-            PreTransactionType pt = Application.OpenForms.OfType<PreTransactionType>().FirstOrDefault() ?? new PreTransactionType();
+            PreTransactionType pt = (PreTransactionType)IsFormAlreadyOpen(typeof(PreTransactionType)) ?? new PreTransactionType();
             if (IsFormAlreadyOpen(typeof(PreTransactionType)) == null)
             {
                 pt.Owner = this;
@@ -954,7 +954,7 @@ namespace ElviRel
 #if ABSENT_FORMS
         private void btnREFSETUP_Click(object sender, EventArgs e)
         {
-            TRANSACTIONTYPE tra = Application.OpenForms.OfType<TRANSACTIONTYPE>().FirstOrDefault() ?? new TRANSACTIONTYPE();
+            TRANSACTIONTYPE tra = (TRANSACTIONTYPE)IsFormAlreadyOpen(typeof(TRANSACTIONTYPE)) ?? new TRANSACTIONTYPE();
             if (IsFormAlreadyOpen(typeof(TRANSACTIONTYPE)) == null)
             {
                 tra.Owner = this;
@@ -973,7 +973,7 @@ namespace ElviRel
         {
             // Like the add-form and configure buttons, this one has no permission row applied to
             // it in this window.
-            CREATEALTERQUERY qe = Application.OpenForms.OfType<CREATEALTERQUERY>().FirstOrDefault() ?? new CREATEALTERQUERY();
+            CREATEALTERQUERY qe = (CREATEALTERQUERY)IsFormAlreadyOpen(typeof(CREATEALTERQUERY)) ?? new CREATEALTERQUERY();
             if (IsFormAlreadyOpen(typeof(CREATEALTERQUERY)) == null)
             {
                 qe.Owner = this;
@@ -990,7 +990,7 @@ namespace ElviRel
 #if ABSENT_FORMS
         private void btnADDFORM_Click(object sender, EventArgs e)
         {
-            ADDFORM add = Application.OpenForms.OfType<ADDFORM>().FirstOrDefault() ?? new ADDFORM();
+            ADDFORM add = (ADDFORM)IsFormAlreadyOpen(typeof(ADDFORM)) ?? new ADDFORM();
             if (IsFormAlreadyOpen(typeof(ADDFORM)) == null)
             {
                 add.Owner = this;
@@ -1007,7 +1007,7 @@ namespace ElviRel
 #if ABSENT_FORMS
         private void btnARRECEIPT_Click(object sender, EventArgs e)
         {
-            RECEIPTVOUCHER rv = Application.OpenForms.OfType<RECEIPTVOUCHER>().FirstOrDefault() ?? new RECEIPTVOUCHER();
+            RECEIPTVOUCHER rv = (RECEIPTVOUCHER)IsFormAlreadyOpen(typeof(RECEIPTVOUCHER)) ?? new RECEIPTVOUCHER();
             if (IsFormAlreadyOpen(typeof(RECEIPTVOUCHER)) == null)
             {
                 rv.Owner = this;
@@ -1024,7 +1024,7 @@ namespace ElviRel
 #if ABSENT_FORMS
         private void aRRECEIPTToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            RECEIPTVOUCHER rv = Application.OpenForms.OfType<RECEIPTVOUCHER>().FirstOrDefault() ?? new RECEIPTVOUCHER();
+            RECEIPTVOUCHER rv = (RECEIPTVOUCHER)IsFormAlreadyOpen(typeof(RECEIPTVOUCHER)) ?? new RECEIPTVOUCHER();
             if (IsFormAlreadyOpen(typeof(RECEIPTVOUCHER)) == null)
             {
                 rv.Owner = this;
@@ -1041,7 +1041,7 @@ namespace ElviRel
 #if ABSENT_FORMS
         private void btnASPAYMENT_Click(object sender, EventArgs e)
         {
-            PAYMENTVOUCHER pv = Application.OpenForms.OfType<PAYMENTVOUCHER>().FirstOrDefault() ?? new PAYMENTVOUCHER();
+            PAYMENTVOUCHER pv = (PAYMENTVOUCHER)IsFormAlreadyOpen(typeof(PAYMENTVOUCHER)) ?? new PAYMENTVOUCHER();
             if (IsFormAlreadyOpen(typeof(PAYMENTVOUCHER)) == null)
             {
                 pv.Owner = this;
@@ -1058,7 +1058,7 @@ namespace ElviRel
 #if ABSENT_FORMS
         private void aSPAYMENTToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            PAYMENTVOUCHER pv = Application.OpenForms.OfType<PAYMENTVOUCHER>().FirstOrDefault() ?? new PAYMENTVOUCHER();
+            PAYMENTVOUCHER pv = (PAYMENTVOUCHER)IsFormAlreadyOpen(typeof(PAYMENTVOUCHER)) ?? new PAYMENTVOUCHER();
             if (IsFormAlreadyOpen(typeof(PAYMENTVOUCHER)) == null)
             {
                 pv.Owner = this;

@@ -1,6 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using System.Linq;
 using System.Drawing.Drawing2D;
 using System.Timers;
 using System.Windows.Forms;
@@ -17,7 +16,7 @@ namespace ElviRel
             // An open CONTRAVOUCHER is reused. A new one is built and shown only when IsFormAlreadyOpen
             // finds no open form of that type. Owner = this keeps it above the main window and
             // minimizes and closes it along with the main window.
-            CONTRAVOUCHER cONTRAVOUCHER = Application.OpenForms.OfType<CONTRAVOUCHER>().FirstOrDefault() ?? new CONTRAVOUCHER();
+            CONTRAVOUCHER cONTRAVOUCHER = (CONTRAVOUCHER)IsFormAlreadyOpen(typeof(CONTRAVOUCHER)) ?? new CONTRAVOUCHER();
             if (IsFormAlreadyOpen(typeof(CONTRAVOUCHER)) != null)
             {
                 cONTRAVOUCHER.BringToFront();
@@ -35,7 +34,7 @@ namespace ElviRel
         private void btnCONTRAVOUCHER_Click(object sender, EventArgs e)
         {
             // Same open-once pattern as the CONTRAVOUCHER menu item, which opens the same screen.
-            CONTRAVOUCHER cONTRAVOUCHER = Application.OpenForms.OfType<CONTRAVOUCHER>().FirstOrDefault() ?? new CONTRAVOUCHER();
+            CONTRAVOUCHER cONTRAVOUCHER = (CONTRAVOUCHER)IsFormAlreadyOpen(typeof(CONTRAVOUCHER)) ?? new CONTRAVOUCHER();
             if (IsFormAlreadyOpen(typeof(CONTRAVOUCHER)) != null)
             {
                 cONTRAVOUCHER.BringToFront();
@@ -54,7 +53,7 @@ namespace ElviRel
         {
             // Opens SETHEADERFOOTER only when none is open. The menu item below follows the same
             // steps.
-            SETHEADERFOOTER sETHEADERFOOTER = Application.OpenForms.OfType<SETHEADERFOOTER>().FirstOrDefault() ?? new SETHEADERFOOTER();
+            SETHEADERFOOTER sETHEADERFOOTER = (SETHEADERFOOTER)IsFormAlreadyOpen(typeof(SETHEADERFOOTER)) ?? new SETHEADERFOOTER();
             if (IsFormAlreadyOpen(typeof(SETHEADERFOOTER)) != null)
             {
                 sETHEADERFOOTER.BringToFront();
@@ -71,7 +70,7 @@ namespace ElviRel
 #if ABSENT_FORMS
         private void sETHEADERFOOTERToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SETHEADERFOOTER sETHEADERFOOTER = Application.OpenForms.OfType<SETHEADERFOOTER>().FirstOrDefault() ?? new SETHEADERFOOTER();
+            SETHEADERFOOTER sETHEADERFOOTER = (SETHEADERFOOTER)IsFormAlreadyOpen(typeof(SETHEADERFOOTER)) ?? new SETHEADERFOOTER();
             if (IsFormAlreadyOpen(typeof(SETHEADERFOOTER)) != null)
             {
                 sETHEADERFOOTER.BringToFront();
@@ -89,7 +88,7 @@ namespace ElviRel
         private void btnGROUPMASTER_Click(object sender, EventArgs e)
         {
             // Opens CREATEGROUP only when none is open, owned by this window.
-            CREATEGROUP cREATEGROUP = Application.OpenForms.OfType<CREATEGROUP>().FirstOrDefault() ?? new CREATEGROUP();
+            CREATEGROUP cREATEGROUP = (CREATEGROUP)IsFormAlreadyOpen(typeof(CREATEGROUP)) ?? new CREATEGROUP();
             if (IsFormAlreadyOpen(typeof(CREATEGROUP)) != null)
             {
                 cREATEGROUP.BringToFront();
@@ -106,7 +105,7 @@ namespace ElviRel
 #if ABSENT_FORMS
         private void gROUPMASTERoolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CREATEGROUP cREATEGROUP = Application.OpenForms.OfType<CREATEGROUP>().FirstOrDefault() ?? new CREATEGROUP();
+            CREATEGROUP cREATEGROUP = (CREATEGROUP)IsFormAlreadyOpen(typeof(CREATEGROUP)) ?? new CREATEGROUP();
             if (IsFormAlreadyOpen(typeof(CREATEGROUP)) != null)
             {
                 cREATEGROUP.BringToFront();
@@ -124,7 +123,7 @@ namespace ElviRel
         {
             // Opens ALLLEDGEROUTSTANDINGFORM only when none is open. The menu item shares these
             // steps.
-            ALLLEDGEROUTSTANDINGFORM aLLLEDGEROUTSTANDINGFORM = Application.OpenForms.OfType<ALLLEDGEROUTSTANDINGFORM>().FirstOrDefault() ?? new ALLLEDGEROUTSTANDINGFORM();
+            ALLLEDGEROUTSTANDINGFORM aLLLEDGEROUTSTANDINGFORM = (ALLLEDGEROUTSTANDINGFORM)IsFormAlreadyOpen(typeof(ALLLEDGEROUTSTANDINGFORM)) ?? new ALLLEDGEROUTSTANDINGFORM();
             if (IsFormAlreadyOpen(typeof(ALLLEDGEROUTSTANDINGFORM)) != null)
             {
                 aLLLEDGEROUTSTANDINGFORM.BringToFront();
@@ -139,7 +138,7 @@ namespace ElviRel
 
         private void cDOUTSTANDINGREPORTToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ALLLEDGEROUTSTANDINGFORM aLLLEDGEROUTSTANDINGFORM = Application.OpenForms.OfType<ALLLEDGEROUTSTANDINGFORM>().FirstOrDefault() ?? new ALLLEDGEROUTSTANDINGFORM();
+            ALLLEDGEROUTSTANDINGFORM aLLLEDGEROUTSTANDINGFORM = (ALLLEDGEROUTSTANDINGFORM)IsFormAlreadyOpen(typeof(ALLLEDGEROUTSTANDINGFORM)) ?? new ALLLEDGEROUTSTANDINGFORM();
             if (IsFormAlreadyOpen(typeof(ALLLEDGEROUTSTANDINGFORM)) != null)
             {
                 aLLLEDGEROUTSTANDINGFORM.BringToFront();
@@ -155,7 +154,7 @@ namespace ElviRel
         private void btnLOCATIONLEDGER_Click(object sender, EventArgs e)
         {
             // Opens LOCATIONLEDGERREPORTFORM only when none is open, owned by this window.
-            LOCATIONLEDGERREPORTFORM lOCATIONLEDGERREPORTFORM = Application.OpenForms.OfType<LOCATIONLEDGERREPORTFORM>().FirstOrDefault() ?? new LOCATIONLEDGERREPORTFORM();
+            LOCATIONLEDGERREPORTFORM lOCATIONLEDGERREPORTFORM = (LOCATIONLEDGERREPORTFORM)IsFormAlreadyOpen(typeof(LOCATIONLEDGERREPORTFORM)) ?? new LOCATIONLEDGERREPORTFORM();
             if (IsFormAlreadyOpen(typeof(LOCATIONLEDGERREPORTFORM)) != null)
             {
                 lOCATIONLEDGERREPORTFORM.BringToFront();
@@ -171,7 +170,7 @@ namespace ElviRel
         private void btnSETTLEMENTREPORT_Click(object sender, EventArgs e)
         {
             // Opens SETTLEMENTREPORT only when none is open. The menu item repeats this.
-            SETTLEMENTREPORT sETTLEMENTREPORT = Application.OpenForms.OfType<SETTLEMENTREPORT>().FirstOrDefault() ?? new SETTLEMENTREPORT();
+            SETTLEMENTREPORT sETTLEMENTREPORT = (SETTLEMENTREPORT)IsFormAlreadyOpen(typeof(SETTLEMENTREPORT)) ?? new SETTLEMENTREPORT();
             if (IsFormAlreadyOpen(typeof(SETTLEMENTREPORT)) != null)
             {
                 sETTLEMENTREPORT.BringToFront();
@@ -186,7 +185,7 @@ namespace ElviRel
 
         private void sETTLEMENTREPORTToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SETTLEMENTREPORT sETTLEMENTREPORT = Application.OpenForms.OfType<SETTLEMENTREPORT>().FirstOrDefault() ?? new SETTLEMENTREPORT();
+            SETTLEMENTREPORT sETTLEMENTREPORT = (SETTLEMENTREPORT)IsFormAlreadyOpen(typeof(SETTLEMENTREPORT)) ?? new SETTLEMENTREPORT();
             if (IsFormAlreadyOpen(typeof(SETTLEMENTREPORT)) != null)
             {
                 sETTLEMENTREPORT.BringToFront();
@@ -203,7 +202,7 @@ namespace ElviRel
         private void btnRECEIPTINPAYMENTOUTREPORT_Click(object sender, EventArgs e)
         {
             // Opens RECEIPTINPAYMENTOUTREPORT only when none is open. The menu item repeats this.
-            RECEIPTINPAYMENTOUTREPORT rECEIPTINPAYMENTOUTREPORT = Application.OpenForms.OfType<RECEIPTINPAYMENTOUTREPORT>().FirstOrDefault() ?? new RECEIPTINPAYMENTOUTREPORT();
+            RECEIPTINPAYMENTOUTREPORT rECEIPTINPAYMENTOUTREPORT = (RECEIPTINPAYMENTOUTREPORT)IsFormAlreadyOpen(typeof(RECEIPTINPAYMENTOUTREPORT)) ?? new RECEIPTINPAYMENTOUTREPORT();
             if (IsFormAlreadyOpen(typeof(RECEIPTINPAYMENTOUTREPORT)) != null)
             {
                 rECEIPTINPAYMENTOUTREPORT.BringToFront();

@@ -109,7 +109,7 @@ namespace ElviRel
         /// </summary>
         private void wORKORDERREPORTToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            WORKORDERREPORT report = Application.OpenForms.OfType<WORKORDERREPORT>().FirstOrDefault() ?? new WORKORDERREPORT();
+            WORKORDERREPORT report = (WORKORDERREPORT)IsFormAlreadyOpen(typeof(WORKORDERREPORT)) ?? new WORKORDERREPORT();
             if (IsFormAlreadyOpen(typeof(WORKORDERREPORT)) == null)
             {
                 report.Owner = this;
