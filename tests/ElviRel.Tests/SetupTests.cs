@@ -46,7 +46,7 @@ namespace ElviRel.Tests
         }
 
         [Fact]
-        public void RegistrationRefusesABadPinOrGstinThenCreatesTheSchemaAndStopsAtTheLicence()
+        public void RegistrationRefusesABadPinOrGstinThenCreatesTheSchemaStopsAtTheLicenceAndSaysWhyASecondSaveFails()
         {
             try
             {
@@ -60,6 +60,9 @@ namespace ElviRel.Tests
                     Assert.Throws<SqlException>(() => Scalar("ELVIREL_J2", "select count(*) from TELRONO_ORGANIZATION"));
 
                     Company.Register(registration, "560001", "09AAACE1234F1Z5");
+                    Ui.Messages.Clear();
+                    Ui.Click(registration, "btnSAVE");
+                    Assert.Contains(Ui.Messages, m => m.Contains("TELRONO_ORGANIZATION"));
                     registration.Close();
                 });
                 Assert.Equal(0, Scalar("ELVIREL_J2", "select count(*) from PCSNP_TRIPHISTORY"));
