@@ -292,38 +292,53 @@ namespace ElviRel
 #endif
             if (e.Alt && e.KeyCode == Keys.L)
             {
-                // Clears the Logged flag for rows stored under either the plain id or its
-                // encrypted form, so one update covers both storage styles.
-                string q = "update TELRONO_LOGIN set Logged='0' where User_Id=@User_Id or User_Id=@UID";
+                try
+                {
+                    // Clears the Logged flag for rows stored under either the plain id or its
+                    // encrypted form, so one update covers both storage styles.
+                    string q = "update TELRONO_LOGIN set Logged='0' where User_Id=@User_Id or User_Id=@UID";
 
-                cmd = new SqlCommand(q, con);
-                // The parameter values are captured here, so clearing textuid afterwards does not
-                // affect this update.
-                cmd.Parameters.AddWithValue("@User_Id", textuid);
-                cmd.Parameters.AddWithValue("@UID",EDPassword.Encrypt(textuid)); 
-                // The update must finish before textuid is cleared and the forms are closed. If it
-                // throws, none of the logout UI reset below runs.
-                con.Open();
-                cmd.ExecuteNonQuery();
-                con.Close();
-                // An empty textuid is what blocks F11 after logout, together with the title reset
-                // below.
-                textuid = "";
-                closeAllActiveForm();
+                    cmd = new SqlCommand(q, con);
+                    // The parameter values are captured here, so clearing textuid afterwards does not
+                    // affect this update.
+                    cmd.Parameters.AddWithValue("@User_Id", textuid);
+                    cmd.Parameters.AddWithValue("@UID",EDPassword.Encrypt(textuid)); 
+                    // The update must finish before textuid is cleared and the forms are closed. If it
+                    // throws, none of the logout UI reset below runs.
+                    con.Open();
+                    cmd.ExecuteNonQuery();
+                    con.Close();
+                    // An empty textuid is what blocks F11 after logout, together with the title reset
+                    // below.
+                    textuid = "";
+                    closeAllActiveForm();
               
-                // Swaps back to the login panel and masks both fields again. The toggles are
-                // turned off to match the masked state.
-                panel2.Visible = false;
-                panel1.Visible = true;
-                txtUID.UseSystemPasswordChar = true;
-                txtPWD.UseSystemPasswordChar = true;
-                ceLearningToggleUserId.IsOn = false;
-                ceLearningTogglePassword.IsOn = false;
-                KEYNONE();
-                // This must match the string tested in the F11 branch exactly, or F11 would stay
-                // active after logout.
-                this.Text = "ElviRel-TELRONO TECH";
-                txtUID.Focus();
+                    // Swaps back to the login panel and masks both fields again. The toggles are
+                    // turned off to match the masked state.
+                    panel2.Visible = false;
+                    panel1.Visible = true;
+                    txtUID.UseSystemPasswordChar = true;
+                    txtPWD.UseSystemPasswordChar = true;
+                    ceLearningToggleUserId.IsOn = false;
+                    ceLearningTogglePassword.IsOn = false;
+                    KEYNONE();
+                    // This must match the string tested in the F11 branch exactly, or F11 would stay
+                    // active after logout.
+                    this.Text = "ElviRel-TELRONO TECH";
+                    txtUID.Focus();
+                }
+                catch (SqlException ex)
+                {
+                    MessageBox.Show(ex.Message);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                }
+                finally
+                {
+                    con.Close();
+                }
             }
         }
 
