@@ -15,7 +15,8 @@ namespace ElviRel
     public partial class MULTIVOUCHERMULTILEDGERPAYMENT : Form
     {
         /// <summary>
-        /// Every query shares one connection and the cmd and da fields. Each method closes the
+        /// Every query shares one connection and the cmd and da fields. Each method but
+        /// GETCURRPAYMENTSERIESBIND, which runs inside the save's transaction, closes the
         /// connection in finally, so these methods must not be nested while the connection is open.
         /// </summary>
         private DataLAccess dlac = new DataLAccess();
@@ -366,14 +367,16 @@ namespace ElviRel
 
         /// <summary>
         /// Asks GETCURRPAYMENTSERIES for the next payment number for this session, sub-firm (combo
-        /// text) and firm. paymentno is cleared first, so after a failed call it is empty.
+        /// text) and firm, inside the save's transaction on the open connection, so a save that
+        /// fails also gives its numbers back. paymentno is cleared first, so after a failed call
+        /// it is empty.
         /// </summary>
-        private void GETCURRPAYMENTSERIESBIND()
+        private void GETCURRPAYMENTSERIESBIND(SqlTransaction tran)
         {
             try
             {
                 paymentno = "";
-                cmd = new SqlCommand("GETCURRPAYMENTSERIES", con);
+                cmd = new SqlCommand("GETCURRPAYMENTSERIES", con, tran);
                 cmd.CommandType = CommandType.StoredProcedure;
                 cmd.Parameters.AddWithValue("@Transaction_Description", "Payment");
                 cmd.Parameters.AddWithValue("@Session", session);
@@ -381,9 +384,7 @@ namespace ElviRel
                 cmd.Parameters.AddWithValue("@Firm", organization);
                 cmd.Parameters.Add("@CurrNo", SqlDbType.VarChar, 30);
                 cmd.Parameters["@CurrNo"].Direction = ParameterDirection.Output;
-                con.Open();
                 cmd.ExecuteNonQuery();
-                con.Close();
                 paymentno = cmd.Parameters["@CurrNo"].Value.ToString();
             }
             catch (SqlException ex)
@@ -393,10 +394,6 @@ namespace ElviRel
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-            }
-            finally
-            {
-                con.Close();
             }
         }
 
@@ -460,16 +457,18 @@ namespace ElviRel
                 else
                 {
                     //DATA INSERIONTO DATABASE--------------------
+                    // One transaction holds every row and its number: a failure on any row leaves
+                    // none stored, since closing the connection in finally rolls it back.
+                    con.Open();
+                    SqlTransaction tran = con.BeginTransaction();
                     for (int i = 0; i < dgvLEDGERINFO.Rows.Count; i++)
                     {
                         // Each grid row gets its own number from the series procedure, so one save
-                        // writes as many numbered payment entries as there are rows. The procedure
-                        // opens and closes the shared connection itself, so it has to run before
-                        // con.Open below and never while the insert holds the connection open.
-                        GETCURRPAYMENTSERIESBIND();
-                        // An empty number stops the loop at this row. Rows inserted in earlier
-                        // passes stay in the table, and the grid is not reset, because the return
-                        // skips GETRESET.
+                        // writes as many numbered payment entries as there are rows.
+                        GETCURRPAYMENTSERIESBIND(tran);
+                        // An empty number stops the save at this row. The rows of earlier passes
+                        // are rolled back, and the grid is not reset, because the return skips
+                        // GETRESET.
                         if (!string.IsNullOrEmpty(paymentno))
                         {
                             string sqlstr1 = "insert into PCSNP_MISCELLANEOUSENTRY" +
@@ -478,10 +477,7 @@ namespace ElviRel
                             "values" +
                             "(@LedgerEntryNo,@LedgerType,@CrLedgerId,@CrLedgerName,@CrLocation,@LedgerEntryDate,@DrLedgerId,@DrLedgerName,@DrLocation," +
                             "@LedgerAmount,@LedgerDebitAmount,@LedgerCreditAmount,@LedgerRemark,@LedgerEntryType,@Status,@Uid,@Session,@SubFirm,@Firm)";
-                            // Each row is a separate command on its own open and close, with no
-                            // transaction around the loop. An exception on row n leaves rows 0 to
-                            // n-1 stored.
-                            cmd = new SqlCommand(sqlstr1, con);
+                            cmd = new SqlCommand(sqlstr1, con, tran);
                             cmd.Parameters.AddWithValue("@LedgerEntryNo", paymentno);
                             cmd.Parameters.AddWithValue("@LedgerType", "");
                             cmd.Parameters.AddWithValue("@CrLedgerId", txtCRLEDGERID.Text.Trim());
@@ -509,9 +505,7 @@ namespace ElviRel
                             cmd.Parameters.AddWithValue("@Session", session);
                             cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                             cmd.Parameters.AddWithValue("@Firm", organization);
-                            con.Open();
                             cmd.ExecuteNonQuery();
-                            con.Close();
                         }
                         else
                         {
@@ -520,6 +514,8 @@ namespace ElviRel
                             return;
                         }
                     }
+                    tran.Commit();
+                    con.Close();
                     //=======================
                     MessageBox.Show("MULTIPLE PAYMENT VOUCHER SAVED SUCCESSFULLY");
                     // Runs only after every row was inserted. It clears the grid and recomputes

@@ -296,23 +296,22 @@ namespace ElviRel
         }
 
         /// <summary>
-        /// Writes the number returned by GETCURRRECEIPTSERIES into receiptno. On an error it shows
-        /// a message and leaves receiptno empty.
+        /// Writes the number returned by GETCURRRECEIPTSERIES into receiptno, inside the save's
+        /// transaction on the open connection, so a save that fails also gives its numbers back.
+        /// On an error it shows a message and leaves receiptno empty.
         /// </summary>
-        private void GETCURRRECEIPTSERIESBIND()
+        private void GETCURRRECEIPTSERIESBIND(SqlTransaction tran)
         {
             try
             {
                 receiptno = "";
-                cmd = new SqlCommand("GETCURRRECEIPTSERIES", con);
+                cmd = new SqlCommand("GETCURRRECEIPTSERIES", con, tran);
                 cmd.CommandType = CommandType.StoredProcedure;
                 cmd.Parameters.AddWithValue("@Transaction_Description", "Receipt");                 cmd.Parameters.AddWithValue("@Session", session);                 cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                 cmd.Parameters.AddWithValue("@Firm", organization);
                 cmd.Parameters.Add("@CurrNo", SqlDbType.VarChar, 30);
                 cmd.Parameters["@CurrNo"].Direction = ParameterDirection.Output;
-                con.Open();
                 cmd.ExecuteNonQuery();
-                con.Close();
                 receiptno = cmd.Parameters["@CurrNo"].Value.ToString();
             }
             catch (SqlException sqlex)
@@ -322,10 +321,6 @@ namespace ElviRel
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
-            finally
-            {
-                con.Close();
             }
         }
 
@@ -398,10 +393,12 @@ namespace ElviRel
                 }
 
                 // Each grid row becomes its own insert with a series number fetched just before
-                // it. Each insert opens and closes the connection separately. If the series comes
-                // back empty, the loop stops: rows already inserted stay saved, and the grid is
-                // not reset.
-                for (int i = 0; i < dgvLEDGERINFO.Rows.Count; i++)                 {                     GETCURRRECEIPTSERIESBIND();                      if (!string.IsNullOrEmpty(receiptno))                     {                         string SQL = "insert into PCSNP_MISCELLANEOUSENTRY(LedgerEntryNo,LedgerType,DrLedgerId,DrLedgerName,DrLocation,LedgerEntryDate,CrLedgerId,CrLedgerName,CrLocation,LedgerAmount,LedgerDebitAmount,LedgerCreditAmount,LedgerRemark,LedgerEntryType,Status,Uid,Session,SubFirm,Firm)values(@LedgerEntryNo,@LedgerType,@DrLedgerId,@DrLedgerName,@DrLocation,@LedgerEntryDate,@CrLedgerId,@CrLedgerName,@CrLocation,@LedgerAmount,@LedgerDebitAmount,@LedgerCreditAmount,@LedgerRemark,@LedgerEntryType,@Status,@Uid,@Session,@SubFirm,@Firm)";                         cmd = new SqlCommand(SQL, con);                         cmd.Parameters.AddWithValue("@LedgerEntryNo", receiptno);
+                // it, all in one transaction. If the series comes back empty or a row fails, the
+                // save stops: closing the connection in finally rolls back the rows already
+                // inserted, and the grid is not reset.
+                con.Open();
+                SqlTransaction tran = con.BeginTransaction();
+                for (int i = 0; i < dgvLEDGERINFO.Rows.Count; i++)                 {                     GETCURRRECEIPTSERIESBIND(tran);                      if (!string.IsNullOrEmpty(receiptno))                     {                         string SQL = "insert into PCSNP_MISCELLANEOUSENTRY(LedgerEntryNo,LedgerType,DrLedgerId,DrLedgerName,DrLocation,LedgerEntryDate,CrLedgerId,CrLedgerName,CrLocation,LedgerAmount,LedgerDebitAmount,LedgerCreditAmount,LedgerRemark,LedgerEntryType,Status,Uid,Session,SubFirm,Firm)values(@LedgerEntryNo,@LedgerType,@DrLedgerId,@DrLedgerName,@DrLocation,@LedgerEntryDate,@CrLedgerId,@CrLedgerName,@CrLocation,@LedgerAmount,@LedgerDebitAmount,@LedgerCreditAmount,@LedgerRemark,@LedgerEntryType,@Status,@Uid,@Session,@SubFirm,@Firm)";                         cmd = new SqlCommand(SQL, con, tran);                         cmd.Parameters.AddWithValue("@LedgerEntryNo", receiptno);
                         cmd.Parameters.AddWithValue("@LedgerType", "");
                         // The receipt ledger id, name and location are the same on every inserted
                         // row; only the Cr side changes from row to row.
@@ -429,15 +426,15 @@ namespace ElviRel
                         cmd.Parameters.AddWithValue("@Session", session);
                         cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                         cmd.Parameters.AddWithValue("@Firm", organization);
-                        con.Open();
                         cmd.ExecuteNonQuery();
-                        con.Close();
                     }
                     else
                     {
                         MessageBox.Show("OOPS!! RECEIPT SERIES NOT FOUND");
                         return;
                     } }
+                tran.Commit();
+                con.Close();
 
                 // The message and reset happen only after every row has been inserted.
                 MessageBox.Show("MULTIPLE RECEIPT VOUCHER SAVED SUCCESSFULLY");
