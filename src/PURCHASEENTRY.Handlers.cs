@@ -199,24 +199,26 @@ namespace ElviRel
                             cmd.ExecuteNonQuery();
 
                             //update PCSNP_TRIPHISTORY
-                            string SQLCMD = "update PCSNP_TRIPHISTORY set TH_THStatus=@TH_THStatus,TH_CUid=@TH_CUid where TH_No=@TH_No and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
+                            string SQLCMD = "update PCSNP_TRIPHISTORY set TH_THStatus=@TH_THStatus,TH_CUid=@TH_CUid where TH_No=@TH_No and TH_Type=@TH_Type and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
                             cmd = new SqlCommand(SQLCMD, con, tran);
                             // "D" marks the trip as voided instead of removing the row. The same
                             // status value is what GETPARTYADVBAL filters out.
                             cmd.Parameters.AddWithValue("@TH_THStatus", "D");
                             cmd.Parameters.AddWithValue("@TH_CUid", buid);
                             cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
+                            cmd.Parameters.AddWithValue("@TH_Type", "PURCHASE");
                             cmd.Parameters.AddWithValue("@Session", session);
                             cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                             cmd.Parameters.AddWithValue("@Firm", organization);
                             cmd.ExecuteNonQuery();
 
                             //update PCSNP_MISCELLANEOUSENTRY
-                            string SQLCMD1 = "update PCSNP_MISCELLANEOUSENTRY set Status=@Status,CUid=@CUid where LedgerEntryNo=@LedgerEntryNo and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
+                            string SQLCMD1 = "update PCSNP_MISCELLANEOUSENTRY set Status=@Status,CUid=@CUid where LedgerEntryNo=@LedgerEntryNo and LedgerEntryType=@LedgerEntryType and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
                             cmd = new SqlCommand(SQLCMD1, con, tran);
                             cmd.Parameters.AddWithValue("@Status", "D");
                             cmd.Parameters.AddWithValue("@CUid", buid);
                             cmd.Parameters.AddWithValue("@LedgerEntryNo", txtREFERENCENO.Text.Trim());
+                            cmd.Parameters.AddWithValue("@LedgerEntryType", "PURCHASE");
                             cmd.Parameters.AddWithValue("@Session", session);
                             cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                             cmd.Parameters.AddWithValue("@Firm", organization);

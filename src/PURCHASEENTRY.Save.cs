@@ -59,16 +59,19 @@ namespace ElviRel
                     {
                         //CREATING NEW INVOICE REF NO..............
                         GETCURRREFRENCEBIND();
+                        // One transaction holds the lines, their stock updates and the ledger
+                        // entry: a failure on any of them leaves none stored, since closing the
+                        // connection in finally rolls it back.
+                        con.Open();
+                        SqlTransaction tran = con.BeginTransaction();
 
                         //ADD RECORD TO TRIP HISTORY TABLE
                         for (int i = 0; i < dgvITEM.Rows.Count; i++)
                         {
                             //INSERTING NEW QUERY
                             string str = "insert into PCSNP_TRIPHISTORY(TH_No,TH_Date,TH_ENTRYDATE,TH_AddDate,TH_InwardInvoiceNo,TH_BillToId,TH_PType,TH_FPartyId,TH_FPartyName,TH_FLocation,TH_SNO,TH_VehicleNo,TH_PARTICULAR,TH_SHORTNAME,TH_MRP,TH_RATE,TH_QUANTITY,TH_DISCPER,TH_DISCAMT,TH_AMOUNT,TH_TAXCODE,TH_TAXPER,TH_TAXAMT,TH_NONTAXAMT,TH_TAX,TH_SGSTPER,TH_SGSTAMT,TH_CGSTPER,TH_CGSTAMT,TH_CESSPER,TH_CESSAMT,TH_TripType,TH_ROUNDOFF,TH_THStatus,TH_Uid,TH_ISLEDGER,TH_Type,TH_Remark,Session,SubFirm,Firm)values(@TH_No,@TH_Date,@TH_ENTRYDATE,@TH_AddDate,@TH_InwardInvoiceNo,@TH_BillToId,@TH_PType,@TH_FPartyId,@TH_FPartyName,@TH_FLocation,@TH_SNO,@TH_VehicleNo,@TH_PARTICULAR,@TH_SHORTNAME,@TH_MRP,@TH_RATE,@TH_QUANTITY,@TH_DISCPER,@TH_DISCAMT,@TH_AMOUNT,@TH_TAXCODE,@TH_TAXPER,@TH_TAXAMT,@TH_NONTAXAMT,@TH_TAX,@TH_SGSTPER,@TH_SGSTAMT,@TH_CGSTPER,@TH_CGSTAMT,@TH_CESSPER,@TH_CESSAMT,@TH_TripType,@TH_ROUNDOFF,@TH_THStatus,@TH_Uid,@TH_ISLEDGER,@TH_Type,@TH_Remark,@Session,@SubFirm,@Firm)";
-                            // Each grid row gets its own insert and its own stock update. No
-                            // transaction wraps them, so if a later row fails, the rows stored
-                            // before it stay stored.
-                            cmd = new SqlCommand(str, con);
+                            // Each grid row gets its own insert and its own stock update.
+                            cmd = new SqlCommand(str, con, tran);
                             cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                             // The date text must be exactly dd-MM-yyyy. Any other shape throws a
                             // FormatException, which the general catch shows as a message.
@@ -125,14 +128,10 @@ namespace ElviRel
                             cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                             cmd.Parameters.AddWithValue("@Firm", organization);
 
-                            // The connection is opened and closed around each command. This is why
-                            // the finally block closes it again after a failure partway through.
-                            con.Open();
                             cmd.ExecuteNonQuery();
-                            con.Close();
 
                             //UPDATEING QTY ON-HAND
-                            cmd = new SqlCommand("SP_MANAGEPRQOH", con);
+                            cmd = new SqlCommand("SP_MANAGEPRQOH", con, tran);
                             // Action "1" is called once per grid row with that row's particular
                             // name, quantity (cell 6) and type (cell 21). If the same particular
                             // appears on two rows, it is applied twice.
@@ -143,9 +142,7 @@ namespace ElviRel
                             cmd.Parameters.AddWithValue("@imqoh", dgvITEM.Rows[i].Cells[6].FormattedValue.ToString());
                             cmd.Parameters.AddWithValue("@PARTICULARTYPE", dgvITEM.Rows[i].Cells[21].FormattedValue.ToString());
 
-                            con.Open();
                             cmd.ExecuteNonQuery();
-                            con.Close();
                         }
 
                         //ADD LEDGER DATA REFEFENCE TO MISCELLANEOUS ENTRY
@@ -155,7 +152,7 @@ namespace ElviRel
                             // shares the purchase's reference number, which the edit branch later
                             // uses to find it again.
                             string sstr = "insert into PCSNP_MISCELLANEOUSENTRY(LedgerEntryNo,LedgerEntryDate,LedgerType,DrLedgerId,DrLedgerName,DrLocation,CrLedgerId,CrLedgerName,CrLocation,LedgerAmount,LedgerDebitAmount,LedgerCreditAmount,LedgerRemark,LedgerEntryType,Status,Uid,Session,SubFirm,Firm)values(@LedgerEntryNo,@LedgerEntryDate,@LedgerType,@DrLedgerId,@DrLedgerName,@DrLocation,@CrLedgerId,@CrLedgerName,@CrLocation,@LedgerAmount,@LedgerDebitAmount,@LedgerCreditAmount,@LedgerRemark,@LedgerEntryType,@Status,@Uid,@Session,@SubFirm,@Firm)";
-                            cmd = new SqlCommand(sstr, con);
+                            cmd = new SqlCommand(sstr, con, tran);
                             cmd.Parameters.AddWithValue("@LedgerEntryNo", txtREFERENCENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@LedgerEntryDate", DateTime.ParseExact(dateINVOICE.Text, "dd-MM-yyyy", CultureInfo.InvariantCulture));
                             cmd.Parameters.AddWithValue("@LedgerType", "");
@@ -165,8 +162,8 @@ namespace ElviRel
                             cmd.Parameters.AddWithValue("@CrLedgerId", txtSUPPLIERID.Text.Trim());
                             cmd.Parameters.AddWithValue("@CrLedgerName", txtSUPPLIER.Text.Trim());
                             cmd.Parameters.AddWithValue("@CrLocation", cmbLocation.Text.Trim());
-                            // An empty gross amount posts as 0. Non-numeric text throws here,
-                            // after all the lines and stock updates have already run.
+                            // An empty gross amount posts as 0. Non-numeric text throws here, and
+                            // the lines and stock updates are rolled back with it.
                             cmd.Parameters.AddWithValue("@LedgerAmount", !string.IsNullOrEmpty(txtGROSSAMOUNT.Text.Trim()) ? Convert.ToDecimal(txtGROSSAMOUNT.Text.Trim()) : 0);
                             cmd.Parameters.AddWithValue("@LedgerDebitAmount", !string.IsNullOrEmpty(txtGROSSAMOUNT.Text.Trim()) ? Convert.ToDecimal(txtGROSSAMOUNT.Text.Trim()) : 0);
                             // A purchase always posts the gross amount as a debit with zero
@@ -180,10 +177,10 @@ namespace ElviRel
                             cmd.Parameters.AddWithValue("@Session", session);
                             cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                             cmd.Parameters.AddWithValue("@Firm", organization);
-                            con.Open();
                             cmd.ExecuteNonQuery();
-                            con.Close();
                         }
+                        tran.Commit();
+                        con.Close();
 
                         //ALERT
                         MessageBox.Show("PURCHASE ENTRY SAVED SUCCESSFULLY");
@@ -233,7 +230,12 @@ namespace ElviRel
                     else
                     {
                         //BACKING UP QTY ON-HAND
-                        cmd = new SqlCommand("SP_MANAGEPRBMQOH", con);
+                        // This, the delete, the new lines and the ledger entry share one
+                        // transaction, so a failure on any of them leaves the purchase as it was
+                        // stored.
+                        con.Open();
+                        SqlTransaction tran = con.BeginTransaction();
+                        cmd = new SqlCommand("SP_MANAGEPRBMQOH", con, tran);
                         // This runs before the old lines are deleted, so anything the procedure
                         // reads from them is still present. The machine name, session and firms
                         // are passed along with the reference number.
@@ -244,23 +246,19 @@ namespace ElviRel
                         cmd.Parameters.AddWithValue("@Session", session);
                         cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                         cmd.Parameters.AddWithValue("@Firm", organization);
-                        con.Open();
                         cmd.ExecuteNonQuery();
-                        con.Close();
 
                         //DELETE ALL PURCHASE ITEM
                         string dstr = "delete from PCSNP_TRIPHISTORY where TH_No=@TH_No and TH_Type=@TH_Type and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
                         // Only purchase rows for this reference number, session and firm pair are
                         // deleted. Rows of other types that share the number are kept.
-                        cmd = new SqlCommand(dstr, con);
+                        cmd = new SqlCommand(dstr, con, tran);
                         cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_Type", "PURCHASE");
                         cmd.Parameters.AddWithValue("@Session", session);
                         cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                         cmd.Parameters.AddWithValue("@Firm", organization);
-                        con.Open();
                         cmd.ExecuteNonQuery();
-                        con.Close();
 
                         //ADD RECORD TO TRIP HISTORY TABLE
                         for (int i = 0; i < dgvITEM.Rows.Count; i++)
@@ -269,7 +267,7 @@ namespace ElviRel
                             string str = "insert into PCSNP_TRIPHISTORY(TH_No,TH_Date,TH_ENTRYDATE,TH_AddDate,TH_InwardInvoiceNo,TH_BillToId,TH_PType,TH_FPartyId,TH_FPartyName,TH_FLocation,TH_SNO,TH_VehicleNo,TH_PARTICULAR,TH_SHORTNAME,TH_MRP,TH_RATE,TH_QUANTITY,TH_DISCPER,TH_DISCAMT,TH_AMOUNT,TH_TAXCODE,TH_TAXPER,TH_TAXAMT,TH_NONTAXAMT,TH_TAX,TH_SGSTPER,TH_SGSTAMT,TH_CGSTPER,TH_CGSTAMT,TH_CESSPER,TH_CESSAMT,TH_TripType,TH_ROUNDOFF,TH_THStatus,TH_Uid,TH_ISLEDGER,TH_Type,TH_Remark,Session,SubFirm,Firm)values(@TH_No,@TH_Date,@TH_ENTRYDATE,@TH_AddDate,@TH_InwardInvoiceNo,@TH_BillToId,@TH_PType,@TH_FPartyId,@TH_FPartyName,@TH_FLocation,@TH_SNO,@TH_VehicleNo,@TH_PARTICULAR,@TH_SHORTNAME,@TH_MRP,@TH_RATE,@TH_QUANTITY,@TH_DISCPER,@TH_DISCAMT,@TH_AMOUNT,@TH_TAXCODE,@TH_TAXPER,@TH_TAXAMT,@TH_NONTAXAMT,@TH_TAX,@TH_SGSTPER,@TH_SGSTAMT,@TH_CGSTPER,@TH_CGSTAMT,@TH_CESSPER,@TH_CESSAMT,@TH_TripType,@TH_ROUNDOFF,@TH_THStatus,@TH_Uid,@TH_ISLEDGER,@TH_Type,@TH_Remark,@Session,@SubFirm,@Firm)";
                             // The edited lines are stored in full as new rows, with the same
                             // fields and values as the new branch.
-                            cmd = new SqlCommand(str, con);
+                            cmd = new SqlCommand(str, con, tran);
                             cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_Date", DateTime.ParseExact(dateINVOICE.Text, "dd-MM-yyyy", System.Globalization.CultureInfo.InvariantCulture));
                             cmd.Parameters.AddWithValue("@TH_ENTRYDATE", DateTime.ParseExact(dateINVOICE.Text, "dd-MM-yyyy", System.Globalization.CultureInfo.InvariantCulture));
@@ -314,12 +312,10 @@ namespace ElviRel
                             cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                             cmd.Parameters.AddWithValue("@Firm", organization);
 
-                            con.Open();
                             cmd.ExecuteNonQuery();
-                            con.Close();
 
                             //UPDATING QTY ON-HAND
-                            cmd = new SqlCommand("SP_MANAGEPRQOH", con);
+                            cmd = new SqlCommand("SP_MANAGEPRQOH", con, tran);
                             // Stock is raised again for every current line, exactly as it is for a
                             // new purchase.
                             cmd.CommandType = CommandType.StoredProcedure;
@@ -328,9 +324,7 @@ namespace ElviRel
                             cmd.Parameters.AddWithValue("@imqoh", dgvITEM.Rows[i].Cells[6].FormattedValue.ToString());
                             cmd.Parameters.AddWithValue("@PARTICULARTYPE", dgvITEM.Rows[i].Cells[21].FormattedValue.ToString());
 
-                            con.Open();
                             cmd.ExecuteNonQuery();
-                            con.Close();
                         }
 
                         //ADD LEDGER DATA REFEFENCE TO MISCELLANEOUS ENTRY
@@ -339,27 +333,26 @@ namespace ElviRel
                             // This checks whether a purchase ledger row already exists for this
                             // number. An entry saved earlier with the box unticked has none, so it
                             // needs an insert instead.
-                            con.Open();
                             string str = "select LedgerEntryNo from PCSNP_MISCELLANEOUSENTRY where LedgerEntryNo=@LedgerEntryNo and LedgerEntryType=@LedgerEntryType and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
-                            cmd = new SqlCommand(str, con);
+                            cmd = new SqlCommand(str, con, tran);
                             cmd.Parameters.AddWithValue("@LedgerEntryNo", txtREFERENCENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@LedgerEntryType", "PURCHASE");
                             cmd.Parameters.AddWithValue("@Session", session);
                             cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                             cmd.Parameters.AddWithValue("@Firm", organization);
                             SqlDataReader dr = cmd.ExecuteReader();
-                            // Only the presence of a row is used. Closing the connection just
-                            // after this also ends the reader.
+                            // Only the presence of a row is used, so the reader is closed just
+                            // after this.
                             bool hasrow = dr != null && dr.HasRows;
-                            con.Close();
+                            dr.Close();
 
                             if (hasrow)
                             {
                                 // An existing row has every posted field overwritten and its
                                 // status set back to "C". A ledger entry cancelled earlier becomes
                                 // current again when the box is ticked.
-                                string sstr = "update PCSNP_MISCELLANEOUSENTRY set LedgerEntryDate=@LedgerEntryDate,LedgerType=@LedgerType,DrLedgerId=@DrLedgerId,DrLedgerName=@DrLedgerName,DrLocation=@DrLocation,CrLedgerId=@CrLedgerId,CrLedgerName=@CrLedgerName,CrLocation=@CrLocation,LedgerAmount=@LedgerAmount,LedgerDebitAmount=@LedgerDebitAmount,LedgerCreditAmount=@LedgerCreditAmount,LedgerRemark=@LedgerRemark,LedgerEntryType=@LedgerEntryType,Status=@Status,Uid=@Uid where LedgerEntryNo=@LedgerEntryNo and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
-                                cmd = new SqlCommand(sstr, con);
+                                string sstr = "update PCSNP_MISCELLANEOUSENTRY set LedgerEntryDate=@LedgerEntryDate,LedgerType=@LedgerType,DrLedgerId=@DrLedgerId,DrLedgerName=@DrLedgerName,DrLocation=@DrLocation,CrLedgerId=@CrLedgerId,CrLedgerName=@CrLedgerName,CrLocation=@CrLocation,LedgerAmount=@LedgerAmount,LedgerDebitAmount=@LedgerDebitAmount,LedgerCreditAmount=@LedgerCreditAmount,LedgerRemark=@LedgerRemark,LedgerEntryType=@LedgerEntryType,Status=@Status,Uid=@Uid where LedgerEntryNo=@LedgerEntryNo and LedgerEntryType=@LedgerEntryType and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
+                                cmd = new SqlCommand(sstr, con, tran);
                                 cmd.Parameters.AddWithValue("@LedgerEntryNo", txtREFERENCENO.Text.Trim());
                                 cmd.Parameters.AddWithValue("@LedgerEntryDate", DateTime.ParseExact(dateINVOICE.Text, "dd-MM-yyyy", CultureInfo.InvariantCulture));
                                 cmd.Parameters.AddWithValue("@LedgerType", "");
@@ -379,16 +372,14 @@ namespace ElviRel
                                 cmd.Parameters.AddWithValue("@Session", session);
                                 cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                                 cmd.Parameters.AddWithValue("@Firm", organization);
-                                con.Open();
                                 cmd.ExecuteNonQuery();
-                                con.Close();
                             }
                             else
                             {
                                 // No ledger row exists yet, so one is inserted with the same
                                 // values the new branch would write.
                                 string sstr = "insert into PCSNP_MISCELLANEOUSENTRY(LedgerEntryNo,LedgerEntryDate,LedgerType,DrLedgerId,DrLedgerName,DrLocation,CrLedgerId,CrLedgerName,CrLocation,LedgerAmount,LedgerDebitAmount,LedgerCreditAmount,LedgerRemark,LedgerEntryType,Status,Uid,Session,SubFirm,Firm)values(@LedgerEntryNo,@LedgerEntryDate,@LedgerType,@DrLedgerId,@DrLedgerName,@DrLocation,@CrLedgerId,@CrLedgerName,@CrLocation,@LedgerAmount,@LedgerDebitAmount,@LedgerCreditAmount,@LedgerRemark,@LedgerEntryType,@Status,@Uid,@Session,@SubFirm,@Firm)";
-                                cmd = new SqlCommand(sstr, con);
+                                cmd = new SqlCommand(sstr, con, tran);
                                 cmd.Parameters.AddWithValue("@LedgerEntryNo", txtREFERENCENO.Text.Trim());
                                 cmd.Parameters.AddWithValue("@LedgerEntryDate", DateTime.ParseExact(dateINVOICE.Text, "dd-MM-yyyy", CultureInfo.InvariantCulture));
                                 cmd.Parameters.AddWithValue("@LedgerType", "");
@@ -408,9 +399,7 @@ namespace ElviRel
                                 cmd.Parameters.AddWithValue("@Session", session);
                                 cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                                 cmd.Parameters.AddWithValue("@Firm", organization);
-                                con.Open();
                                 cmd.ExecuteNonQuery();
-                                con.Close();
                             }
                         }
 
@@ -420,19 +409,20 @@ namespace ElviRel
                             // Unticking cancels the ledger entry by setting status "D" and
                             // recording the user in CUid; the row itself is not deleted. If no row
                             // matches, nothing changes.
-                            string sstr = "update PCSNP_MISCELLANEOUSENTRY set Status=@Status,CUid=@CUid where LedgerEntryNo=@LedgerEntryNo and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
-                            cmd = new SqlCommand(sstr, con);
+                            string sstr = "update PCSNP_MISCELLANEOUSENTRY set Status=@Status,CUid=@CUid where LedgerEntryNo=@LedgerEntryNo and LedgerEntryType=@LedgerEntryType and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
+                            cmd = new SqlCommand(sstr, con, tran);
                             cmd.Parameters.AddWithValue("@Status", "D");
                             cmd.Parameters.AddWithValue("@CUid", buid);
                             cmd.Parameters.AddWithValue("@LedgerEntryNo", txtREFERENCENO.Text.Trim());
+                            cmd.Parameters.AddWithValue("@LedgerEntryType", "PURCHASE");
                             cmd.Parameters.AddWithValue("@Session", session);
                             cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                             cmd.Parameters.AddWithValue("@Firm", organization);
 
-                            con.Open();
                             cmd.ExecuteNonQuery();
-                            con.Close();
                         }
+                        tran.Commit();
+                        con.Close();
 
                         //ALERT
                         MessageBox.Show("PURCHASE ENTRY UPDATED SUCCESSFULLY");
@@ -488,7 +478,7 @@ namespace ElviRel
             catch (SqlException ex)
             {
                 // Database errors and all other errors, including date and amount parse failures,
-                // are shown to the user. Any rows already written are not undone.
+                // are shown to the user. The finally block's Close rolls back what was written.
                 MessageBox.Show(ex.Message);
             }
             catch (Exception ex)
@@ -497,8 +487,8 @@ namespace ElviRel
             }
             finally
             {
-                // This closes the connection if a failing command left it open. Close has no
-                // effect on a connection that is already closed.
+                // This closes the connection if a failing command left it open, rolling back its
+                // open transaction. Close has no effect on a connection that is already closed.
                 con.Close();
             }
         }

@@ -199,21 +199,23 @@ namespace ElviRel
                             cmd.Transaction = tran;
                             cmd.ExecuteNonQuery();
                             //DELETE TRIP MASTER
-                            string _query2 = ("update PCSNP_TRIPHISTORY set " + "TH_THStatus=@TH_THStatus,TH_CUid=@TH_CUid " + "where TH_No=@TH_No and Session=@Session and SubFirm=@SubFirm and Firm=@Firm");
+                            string _query2 = ("update PCSNP_TRIPHISTORY set " + "TH_THStatus=@TH_THStatus,TH_CUid=@TH_CUid " + "where TH_No=@TH_No and TH_Type=@TH_Type and Session=@Session and SubFirm=@SubFirm and Firm=@Firm");
                             cmd = new SqlCommand(_query2, con, tran);
                             cmd.Parameters.AddWithValue("@TH_THStatus", "D");
                             cmd.Parameters.AddWithValue("@TH_CUid", buid);
                             cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
+                            cmd.Parameters.AddWithValue("@TH_Type", "SALE");
                             cmd.Parameters.AddWithValue("@Session", session);
                             cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                             cmd.Parameters.AddWithValue("@Firm", organization);
                             cmd.ExecuteNonQuery();
                             //DELETE MISCELLENEOUSENTRY
-                            string _query3 = ("update PCSNP_MISCELLANEOUSENTRY set " + "Status=@Status,CUid=@CUid " + "where LedgerEntryNo=@LedgerEntryNo and Session=@Session and SubFirm=@SubFirm and Firm=@Firm");
+                            string _query3 = ("update PCSNP_MISCELLANEOUSENTRY set " + "Status=@Status,CUid=@CUid " + "where LedgerEntryNo=@LedgerEntryNo and LedgerEntryType=@LedgerEntryType and Session=@Session and SubFirm=@SubFirm and Firm=@Firm");
                             cmd = new SqlCommand(_query3, con, tran);
                             cmd.Parameters.AddWithValue("@Status", "D");
                             cmd.Parameters.AddWithValue("@CUid", buid);
                             cmd.Parameters.AddWithValue("@LedgerEntryNo", txtREFERENCENO.Text.Trim());
+                            cmd.Parameters.AddWithValue("@LedgerEntryType", "SALE");
                             cmd.Parameters.AddWithValue("@Session", session);
                             cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                             cmd.Parameters.AddWithValue("@Firm", organization);

@@ -37,12 +37,17 @@ namespace ElviRel
                     // Called before the loop reads txtREFERENCENO, so whatever it leaves in that
                     // box is the number stored on every line and on the ledger entry.
                     GETCURRREFRENCEBIND();
+                    // One transaction holds the lines, their stock changes and the ledger entry:
+                    // a failure on any of them leaves none stored, since closing the connection in
+                    // finally rolls it back.
+                    con.Open();
+                    SqlTransaction tran = con.BeginTransaction();
 
                     #region
                     for (int i = 0; i < dgvITEM.Rows.Count; i++)
                     {
                         string squery = "insert into PCSNP_TRIPHISTORY(TH_No,TH_Date,TH_ENTRYDATE,TH_AddDate,TH_InwardInvoiceNo,TH_BillToId,TH_PType,TH_FPartyId,TH_FPartyName,TH_FLocation,TH_SNO,TH_VehicleNo,TH_PARTICULAR,TH_SHORTNAME,TH_MRP,TH_RATE,TH_QUANTITY,TH_DISCPER,TH_DISCAMT,TH_AMOUNT,TH_TAXCODE,TH_TAXPER,TH_TAXAMT,TH_NONTAXAMT,TH_TAX,TH_SGSTPER,TH_SGSTAMT,TH_CGSTPER,TH_CGSTAMT,TH_CESSPER,TH_CESSAMT,TH_TripType,TH_ROUNDOFF,TH_THStatus,TH_Uid,TH_ISLEDGER,TH_Type,TH_Remark,Session,SubFirm,Firm)values(@TH_No,@TH_Date,@TH_ENTRYDATE,@TH_AddDate,@TH_InwardInvoiceNo,@TH_BillToId,@TH_PType,@TH_FPartyId,@TH_FPartyName,@TH_FLocation,@TH_SNO,@TH_VehicleNo,@TH_PARTICULAR,@TH_SHORTNAME,@TH_MRP,@TH_RATE,@TH_QUANTITY,@TH_DISCPER,@TH_DISCAMT,@TH_AMOUNT,@TH_TAXCODE,@TH_TAXPER,@TH_TAXAMT,@TH_NONTAXAMT,@TH_TAX,@TH_SGSTPER,@TH_SGSTAMT,@TH_CGSTPER,@TH_CGSTAMT,@TH_CESSPER,@TH_CESSAMT,@TH_TripType,@TH_ROUNDOFF,@TH_THStatus,@TH_Uid,@TH_ISLEDGER,@TH_Type,@TH_Remark,@Session,@SubFirm,@Firm)";
-                        cmd = new SqlCommand(squery, con);
+                        cmd = new SqlCommand(squery, con, tran);
                         cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                         // ParseExact needs the picker text in exactly dd-MM-yyyy. Any other
                         // display format throws FormatException, which reaches the general catch
@@ -96,30 +101,23 @@ namespace ElviRel
                         cmd.Parameters.AddWithValue("@Session", session);
                         cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                         cmd.Parameters.AddWithValue("@Firm", organization);
-                        // Each statement opens and closes the connection on its own and no
-                        // transaction spans the loop. If row 3 of 5 throws, rows 1 and 2 and their
-                        // stock changes are already written when the catch shows the message.
-                        con.Open();
                         cmd.ExecuteNonQuery();
-                        con.Close();
 
                         // Stock is adjusted once per row, right after that row's insert. It uses
                         // item name (cell 3), quantity (cell 6) and type (cell 21), so two grid
                         // rows for the same item adjust stock twice.
-                        cmd = new SqlCommand("SP_MANAGESRQOH", con);
+                        cmd = new SqlCommand("SP_MANAGESRQOH", con, tran);
                         cmd.CommandType = CommandType.StoredProcedure;
                         cmd.Parameters.AddWithValue("@Action", "1");
                         cmd.Parameters.AddWithValue("@PARTICULARNAME", dgvITEM.Rows[i].Cells[3].FormattedValue.ToString());
                         cmd.Parameters.AddWithValue("@imqoh", dgvITEM.Rows[i].Cells[6].FormattedValue.ToString());
                         cmd.Parameters.AddWithValue("@PARTICULARTYPE", dgvITEM.Rows[i].Cells[21].FormattedValue.ToString());
-                        con.Open();
                         cmd.ExecuteNonQuery();
-                        con.Close();
                     }
                     if (chkISLEDGER.Checked == true)
                     {
                         string query = "insert into PCSNP_MISCELLANEOUSENTRY(LedgerEntryNo,LedgerEntryDate,LedgerType,CrLedgerId,CrLedgerName,CrLocation,DrLedgerId,DrLedgerName,DrLocation,LedgerAmount,LedgerDebitAmount,LedgerCreditAmount,LedgerRemark,LedgerEntryType,Status,Uid,Session,SubFirm,Firm)values(@LedgerEntryNo,@LedgerEntryDate,@LedgerType,@CrLedgerId,@CrLedgerName,@CrLocation,@DrLedgerId,@DrLedgerName,@DrLocation,@LedgerAmount,@LedgerDebitAmount,@LedgerCreditAmount,@LedgerRemark,@LedgerEntryType,@Status,@Uid,@Session,@SubFirm,@Firm)";
-                        cmd = new SqlCommand(query, con);
+                        cmd = new SqlCommand(query, con, tran);
                         cmd.Parameters.AddWithValue("@LedgerEntryNo", txtREFERENCENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@LedgerEntryDate", DateTime.ParseExact(dateINVOICE.Text, "dd-MM-yyyy", CultureInfo.InvariantCulture));
                         cmd.Parameters.AddWithValue("@LedgerType", "");
@@ -133,9 +131,8 @@ namespace ElviRel
                         cmd.Parameters.AddWithValue("@DrLedgerName", txtSUPPLIER.Text.Trim());
                         cmd.Parameters.AddWithValue("@DrLocation", cmbLocation.Text.Trim());
                         // An empty gross amount posts 0. A non-empty value that is not a number in
-                        // the current culture makes Convert.ToDecimal throw. In that case every
-                        // line has already been inserted and stock adjusted, so only the ledger
-                        // entry is missing.
+                        // the current culture makes Convert.ToDecimal throw, and the lines and
+                        // stock changes are rolled back with it.
                         cmd.Parameters.AddWithValue("@LedgerAmount", (!string.IsNullOrEmpty(txtGROSSAMOUNT.Text.Trim())) ? Convert.ToDecimal(txtGROSSAMOUNT.Text.Trim()) : 0);
                         // A sale is posted as a credit of the full gross amount with a zero debit.
                         // For example, a gross of 1180.00 gives LedgerAmount 1180.00,
@@ -149,11 +146,11 @@ namespace ElviRel
                         cmd.Parameters.AddWithValue("@Session", session);
                         cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                         cmd.Parameters.AddWithValue("@Firm", organization);
-                        con.Open();
                         cmd.ExecuteNonQuery();
-                        con.Close();
                     }
                     #endregion
+                    tran.Commit();
+                    con.Close();
 
                     // Reached only after every line, stock call and ledger posting has succeeded.
                     // Any exception skips the message and leaves the form filled so the user can
@@ -199,8 +196,12 @@ namespace ElviRel
                     // This procedure runs before the old lines are deleted, so it is called while
                     // the earlier lines for this reference number still exist. Keep it ahead of
                     // the delete. It is keyed by reference number, machine name, session, sub-firm
-                    // and firm, not by grid rows.
-                    cmd = new SqlCommand("SP_MANAGESRBMQOH", con);
+                    // and firm, not by grid rows. It, the delete, the new lines and the ledger
+                    // entry share one transaction, so a failure on any of them leaves the sale as
+                    // it was stored.
+                    con.Open();
+                    SqlTransaction tran = con.BeginTransaction();
+                    cmd = new SqlCommand("SP_MANAGESRBMQOH", con, tran);
                     cmd.CommandType = CommandType.StoredProcedure;
                     cmd.Parameters.AddWithValue("@Action", "1");
                     cmd.Parameters.AddWithValue("@ReferenceNo", txtREFERENCENO.Text.Trim());
@@ -208,29 +209,25 @@ namespace ElviRel
                     cmd.Parameters.AddWithValue("@Session", session);
                     cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                     cmd.Parameters.AddWithValue("@Firm", organization);
-                    con.Open();
                     cmd.ExecuteNonQuery();
-                    con.Close();
 
                     // This delete is what makes an edit a full replace: every stored SALE line
                     // with this invoice number in the current session, sub-firm and firm is
                     // removed, and the loop below inserts the grid rows again. Lines removed from
                     // the grid are therefore gone after saving, and lines added are new.
-                    cmd = new SqlCommand("delete from PCSNP_TRIPHISTORY where TH_No=@TH_No and TH_Type=@TH_Type and Session=@Session and SubFirm=@SubFirm and Firm=@Firm", con);
+                    cmd = new SqlCommand("delete from PCSNP_TRIPHISTORY where TH_No=@TH_No and TH_Type=@TH_Type and Session=@Session and SubFirm=@SubFirm and Firm=@Firm", con, tran);
                     cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                     cmd.Parameters.AddWithValue("@TH_Type", "SALE");
                     cmd.Parameters.AddWithValue("@Session", session);
                     cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                     cmd.Parameters.AddWithValue("@Firm", organization);
-                    con.Open();
                     cmd.ExecuteNonQuery();
-                    con.Close();
 
                     #region
                     for (int i = 0; i < dgvITEM.Rows.Count; i++)
                     {
                         string squery = "insert into PCSNP_TRIPHISTORY(TH_No,TH_Date,TH_ENTRYDATE,TH_AddDate,TH_InwardInvoiceNo,TH_BillToId,TH_PType,TH_FPartyId,TH_FPartyName,TH_FLocation,TH_SNO,TH_VehicleNo,TH_PARTICULAR,TH_SHORTNAME,TH_MRP,TH_RATE,TH_QUANTITY,TH_DISCPER,TH_DISCAMT,TH_AMOUNT,TH_TAXCODE,TH_TAXPER,TH_TAXAMT,TH_NONTAXAMT,TH_TAX,TH_SGSTPER,TH_SGSTAMT,TH_CGSTPER,TH_CGSTAMT,TH_CESSPER,TH_CESSAMT,TH_TripType,TH_ROUNDOFF,TH_THStatus,TH_Uid,TH_ISLEDGER,TH_Type,TH_Remark,Session,SubFirm,Firm)values(@TH_No,@TH_Date,@TH_ENTRYDATE,@TH_AddDate,@TH_InwardInvoiceNo,@TH_BillToId,@TH_PType,@TH_FPartyId,@TH_FPartyName,@TH_FLocation,@TH_SNO,@TH_VehicleNo,@TH_PARTICULAR,@TH_SHORTNAME,@TH_MRP,@TH_RATE,@TH_QUANTITY,@TH_DISCPER,@TH_DISCAMT,@TH_AMOUNT,@TH_TAXCODE,@TH_TAXPER,@TH_TAXAMT,@TH_NONTAXAMT,@TH_TAX,@TH_SGSTPER,@TH_SGSTAMT,@TH_CGSTPER,@TH_CGSTAMT,@TH_CESSPER,@TH_CESSAMT,@TH_TripType,@TH_ROUNDOFF,@TH_THStatus,@TH_Uid,@TH_ISLEDGER,@TH_Type,@TH_Remark,@Session,@SubFirm,@Firm)";
-                        cmd = new SqlCommand(squery, con);
+                        cmd = new SqlCommand(squery, con, tran);
                         cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_Date", DateTime.ParseExact(dateINVOICE.Text, "dd-MM-yyyy", CultureInfo.InvariantCulture));
                         cmd.Parameters.AddWithValue("@TH_ENTRYDATE", DateTime.ParseExact(dateINVOICE.Text, "dd-MM-yyyy", CultureInfo.InvariantCulture));
@@ -272,45 +269,38 @@ namespace ElviRel
                         cmd.Parameters.AddWithValue("@Session", session);
                         cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                         cmd.Parameters.AddWithValue("@Firm", organization);
-                        con.Open();
                         cmd.ExecuteNonQuery();
-                        con.Close();
 
                         // The edit path calls the same stock procedure as the new path, with the
                         // same three row values. Item name comes from cell 3, quantity from cell 6
                         // and type from cell 21.
-                        cmd = new SqlCommand("SP_MANAGESRQOH", con);
+                        cmd = new SqlCommand("SP_MANAGESRQOH", con, tran);
                         cmd.CommandType = CommandType.StoredProcedure;
                         cmd.Parameters.AddWithValue("@Action", "1");
                         cmd.Parameters.AddWithValue("@PARTICULARNAME", dgvITEM.Rows[i].Cells[3].FormattedValue.ToString());
                         cmd.Parameters.AddWithValue("@imqoh", dgvITEM.Rows[i].Cells[6].FormattedValue.ToString());
                         cmd.Parameters.AddWithValue("@PARTICULARTYPE", dgvITEM.Rows[i].Cells[21].FormattedValue.ToString());
-                        con.Open();
                         cmd.ExecuteNonQuery();
-                        con.Close();
                     }
                     #endregion
 
                     if (chkISLEDGER.Checked == true)
                     {
-                        con.Open();
-                        cmd = new SqlCommand("select LedgerEntryNo from PCSNP_MISCELLANEOUSENTRY where LedgerEntryNo=@LedgerEntryNo and LedgerEntryType=@LedgerEntryType and Session=@Session and SubFirm=@SubFirm and Firm=@Firm", con);
+                        cmd = new SqlCommand("select LedgerEntryNo from PCSNP_MISCELLANEOUSENTRY where LedgerEntryNo=@LedgerEntryNo and LedgerEntryType=@LedgerEntryType and Session=@Session and SubFirm=@SubFirm and Firm=@Firm", con, tran);
                         cmd.Parameters.AddWithValue("@LedgerEntryNo", txtREFERENCENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@LedgerEntryType", "SALE");
                         cmd.Parameters.AddWithValue("@Session", session);
                         cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                         cmd.Parameters.AddWithValue("@Firm", organization);
-                        // This reader is used only to test for an existing ledger row. Closing the
-                        // connection in either branch also closes the reader before the next
-                        // command runs.
+                        // This reader is used only to test for an existing ledger row. It is closed
+                        // in either branch before the next command runs.
                         SqlDataReader rdr = cmd.ExecuteReader();
                         if (rdr != null && rdr.HasRows)
                         {
-                            con.Close();
-                            // The existence check filters on LedgerEntryType but this update does
-                            // not, so it matches every ledger row with this number in the session,
-                            // sub-firm and firm.
-                            cmd = new SqlCommand("update PCSNP_MISCELLANEOUSENTRY set LedgerEntryDate=@LedgerEntryDate,LedgerType=@LedgerType,DrLedgerId=@DrLedgerId,DrLedgerName=@DrLedgerName,DrLocation=@DrLocation,CrLedgerId=@CrLedgerId,CrLedgerName=@CrLedgerName,CrLocation=@CrLocation,LedgerAmount=@LedgerAmount,LedgerDebitAmount=@LedgerDebitAmount,LedgerCreditAmount=@LedgerCreditAmount,LedgerRemark=@LedgerRemark,LedgerEntryType=@LedgerEntryType,Status=@Status,Uid=@Uid where LedgerEntryNo=@LedgerEntryNo and Session=@Session and SubFirm=@SubFirm and Firm=@Firm", con);
+                            rdr.Close();
+                            // Like the existence check, this update filters on LedgerEntryType, so
+                            // entries of other types with this number stay as they are.
+                            cmd = new SqlCommand("update PCSNP_MISCELLANEOUSENTRY set LedgerEntryDate=@LedgerEntryDate,LedgerType=@LedgerType,DrLedgerId=@DrLedgerId,DrLedgerName=@DrLedgerName,DrLocation=@DrLocation,CrLedgerId=@CrLedgerId,CrLedgerName=@CrLedgerName,CrLocation=@CrLocation,LedgerAmount=@LedgerAmount,LedgerDebitAmount=@LedgerDebitAmount,LedgerCreditAmount=@LedgerCreditAmount,LedgerRemark=@LedgerRemark,LedgerEntryType=@LedgerEntryType,Status=@Status,Uid=@Uid where LedgerEntryNo=@LedgerEntryNo and LedgerEntryType=@LedgerEntryType and Session=@Session and SubFirm=@SubFirm and Firm=@Firm", con, tran);
                             cmd.Parameters.AddWithValue("@LedgerEntryNo", txtREFERENCENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@LedgerEntryDate", DateTime.ParseExact(dateINVOICE.Text, "dd-MM-yyyy", CultureInfo.InvariantCulture));
                             cmd.Parameters.AddWithValue("@LedgerType", "");
@@ -330,18 +320,16 @@ namespace ElviRel
                             cmd.Parameters.AddWithValue("@Session", session);
                             cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                             cmd.Parameters.AddWithValue("@Firm", organization);
-                            con.Open();
                             cmd.ExecuteNonQuery();
-                            con.Close();
                         }
                         else
                         {
                             // No ledger row exists yet, for example when the sale was first saved
                             // with the ledger box unchecked. The entry is inserted with the same
                             // values the new path uses.
-                            con.Close();
+                            rdr.Close();
                             string query = "insert into PCSNP_MISCELLANEOUSENTRY(LedgerEntryNo,LedgerEntryDate,LedgerType,CrLedgerId,CrLedgerName,CrLocation,DrLedgerId,DrLedgerName,DrLocation,LedgerAmount,LedgerDebitAmount,LedgerCreditAmount,LedgerRemark,LedgerEntryType,Status,Uid,Session,SubFirm,Firm)values(@LedgerEntryNo,@LedgerEntryDate,@LedgerType,@CrLedgerId,@CrLedgerName,@CrLocation,@DrLedgerId,@DrLedgerName,@DrLocation,@LedgerAmount,@LedgerDebitAmount,@LedgerCreditAmount,@LedgerRemark,@LedgerEntryType,@Status,@Uid,@Session,@SubFirm,@Firm)";
-                            cmd = new SqlCommand(query, con);
+                            cmd = new SqlCommand(query, con, tran);
                             cmd.Parameters.AddWithValue("@LedgerEntryNo", txtREFERENCENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@LedgerEntryDate", DateTime.ParseExact(dateINVOICE.Text, "dd-MM-yyyy", CultureInfo.InvariantCulture));
                             cmd.Parameters.AddWithValue("@LedgerType", "");
@@ -361,9 +349,7 @@ namespace ElviRel
                             cmd.Parameters.AddWithValue("@Session", session);
                             cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                             cmd.Parameters.AddWithValue("@Firm", organization);
-                            con.Open();
                             cmd.ExecuteNonQuery();
-                            con.Close();
                         }
                     }
                     // Unchecking the ledger box on an edit does not delete the ledger row. It
@@ -371,18 +357,19 @@ namespace ElviRel
                     // nothing is updated and no error is raised.
                     if (chkISLEDGER.Checked == false)
                     {
-                        string query = "update PCSNP_MISCELLANEOUSENTRY set Status=@Status,CUid=@CUid where LedgerEntryNo=@LedgerEntryNo and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
-                        cmd = new SqlCommand(query, con);
+                        string query = "update PCSNP_MISCELLANEOUSENTRY set Status=@Status,CUid=@CUid where LedgerEntryNo=@LedgerEntryNo and LedgerEntryType=@LedgerEntryType and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
+                        cmd = new SqlCommand(query, con, tran);
                         cmd.Parameters.AddWithValue("@Status", "D");
                         cmd.Parameters.AddWithValue("@CUid", buid);
                         cmd.Parameters.AddWithValue("@LedgerEntryNo", txtREFERENCENO.Text.Trim());
+                        cmd.Parameters.AddWithValue("@LedgerEntryType", "SALE");
                         cmd.Parameters.AddWithValue("@Session", session);
                         cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                         cmd.Parameters.AddWithValue("@Firm", organization);
-                        con.Open();
                         cmd.ExecuteNonQuery();
-                        con.Close();
                     }
+                    tran.Commit();
+                    con.Close();
 
                     MessageBox.Show("SALE ENTRY UPDATED SUCCESSFULLY");
                     dgvPartyList.DataSource = null;
@@ -432,7 +419,8 @@ namespace ElviRel
             finally
             {
                 // Closing an already closed connection does nothing. This guarantees the
-                // connection is closed when a step throws between Open and Close.
+                // connection is closed, and its open transaction rolled back, when a step throws
+                // between Open and Close.
                 con.Close();
             }
         }

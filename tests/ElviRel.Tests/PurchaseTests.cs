@@ -173,6 +173,60 @@ namespace ElviRel.Tests
         }
 
         /// <summary>
+        /// A quantity too large for the database's amount column fails the second line: the new
+        /// purchase stores nothing and the changed one stays as it was stored. A contra entry
+        /// that shares the purchase's number keeps its own status when the purchase's ledger box
+        /// is unticked and when the purchase is deleted.
+        /// </summary>
+        [Fact]
+        public void APurchaseRefusedPartWayChangesNothingAndAnotherEntryOfItsNumberKeepsItsStatus()
+        {
+            decimal bolt = Qoh("BOLT"), nut = Qoh("NUT");
+            string refused = null, no = null;
+            Ui.Run(() =>
+            {
+                PURCHASEENTRY purchase = Open();
+                refused = purchase.txtREFERENCENO.Text;
+                Choose(Ui.Get<TextBox>(purchase, "txtSUPPLIER"), "KRISHNA");
+                Choose(purchase.txtDRLEDGERID, "PURCHASE ACCOUNT");
+                purchase.txtINVOICENO.Text = "K/1";
+                Add(purchase, "BOLT", "1");
+                Add(purchase, "NUT", "1000000000000");
+                Ui.Click(purchase, "btnSAVE");
+                Assert.Equal(new[] { "Arithmetic overflow" }, Ui.Messages.Select(m => m.Substring(0, 19)));
+                Assert.Equal(new[] { bolt, nut }, new[] { Qoh("BOLT"), Qoh("NUT") });
+
+                purchase.Close();
+                purchase = Open();
+                no = NewPurchase(purchase, "KRISHNA", DateTime.Today, true, "BOLT", "2");
+                Company.Execute("insert into TELRONO_MISCELLANEOUSENTRY(LedgerEntryNo,LedgerAmount,LedgerEntryType,Status,Session,SubFirm,Firm) values(@No,55,'CONTRA','C',@Ssn,@Org,@Org)",
+                    "@No", no, "@Ssn", Company.Session, "@Org", Company.Organization);
+                Reopen(purchase, no);
+                Add(purchase, "BOLT", "3");
+                Add(purchase, "NUT", "1000000000000");
+                Ui.Click(purchase, "btnSAVE");
+                Assert.Equal("Arithmetic overflow", Ui.Messages.Last().Substring(0, 19));
+                Assert.Equal(new[] { bolt + 2, nut }, new[] { Qoh("BOLT"), Qoh("NUT") });
+                Assert.Equal(2m, Company.Decimal("select TH_QUANTITY from TELRONO_TRIPHISTORY where TH_No=@No and TH_Type='PURCHASE'", "@No", no));
+
+                Reopen(purchase, no);
+                purchase.chkISLEDGER.Checked = false;
+                Ui.Click(purchase, "btnSAVE");
+                Assert.Contains("PURCHASE ENTRY UPDATED SUCCESSFULLY", Ui.Messages);
+                Assert.Equal("C", Company.Scalar("select Status from TELRONO_MISCELLANEOUSENTRY where LedgerEntryNo=@No and LedgerEntryType='CONTRA'", "@No", no));
+                Reopen(purchase, no);
+                Ui.Answer = DialogResult.Yes;
+                Ui.Click(purchase, "btnDELETE");
+                Assert.Contains("PURCHASE ENTRY DELETED SUCCESSFULLY", Ui.Messages);
+            });
+            Assert.Equal("C", Company.Scalar("select Status from TELRONO_MISCELLANEOUSENTRY where LedgerEntryNo=@No and LedgerEntryType='CONTRA'", "@No", no));
+            Company.Execute("delete from TELRONO_MISCELLANEOUSENTRY where LedgerEntryType='CONTRA'");
+            Assert.Equal(0, Company.Scalar("select count(*) from TELRONO_TRIPHISTORY where TH_No=@No", "@No", refused));
+            Assert.Equal("D", Company.Scalar("select Status from TELRONO_MISCELLANEOUSENTRY where LedgerEntryNo=@No and LedgerEntryType='PURCHASE'", "@No", no));
+            Assert.Equal(new[] { bolt, nut }, new[] { Qoh("BOLT"), Qoh("NUT") });
+        }
+
+        /// <summary>
         /// May's purchases from GANESH (PS-1) and KRISHNA (PS-2) are in the report; ZENITH's (PS-3)
         /// in May and GANESH's in June are not. None is posted to the ledger.
         /// </summary>

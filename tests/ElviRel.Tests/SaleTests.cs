@@ -84,6 +84,20 @@ namespace ElviRel.Tests
             return no;
         }
 
+        /// <summary>A contra entry of the company that happens to share a sale's number.</summary>
+        static void ContraOfTheSameNumber(string no)
+        {
+            Company.Execute("insert into TELRONO_MISCELLANEOUSENTRY(LedgerEntryNo,DrLedgerId,CrLedgerId,LedgerAmount,LedgerEntryType,Status,Session,SubFirm,Firm) values(@No,'L-1','L-1',55,'CONTRA','C',@Ssn,@Org,@Org)",
+                "@No", no, "@Ssn", Company.Session, "@Org", Company.Organization);
+        }
+
+        static object[] Contra(string no)
+        {
+            object[] contra = Company.Query("select LedgerAmount,LedgerEntryType,Status from TELRONO_MISCELLANEOUSENTRY where LedgerEntryNo=@No and LedgerEntryType='CONTRA'", "@No", no).Rows.Cast<DataRow>().Single().ItemArray;
+            Company.Execute("delete from TELRONO_MISCELLANEOUSENTRY where LedgerEntryType='CONTRA'");
+            return contra;
+        }
+
         /// <summary>Modify mode, F1, the sale picked by its number.</summary>
         static void Reopen(SALEENTRY sale, string no)
         {
@@ -139,14 +153,16 @@ namespace ElviRel.Tests
         }
 
         [Fact]
-        public void ASaleReopenedThroughSaleProfileTakesANewQuantityAndTheStockFollows()
+        public void ASaleReopenedThroughSaleProfileTakesANewQuantityAndTheStockFollowsAndLeavesAnotherEntryOfItsNumber()
         {
             decimal widget = Qoh("WIDGET");
             string no = null;
+            object[] contra = null;
             Ui.Run(() =>
             {
                 SALEENTRY sale = Open();
                 no = NewSale(sale, "WIDGET", "4");
+                ContraOfTheSameNumber(no);
                 Reopen(sale, no);
                 Assert.Equal(no, sale.txtREFERENCENO.Text);
                 Assert.Equal("SP-1", sale.txtSUPPLIERID.Text);
@@ -155,9 +171,16 @@ namespace ElviRel.Tests
                 Add(sale, "WIDGET", "1");
                 Ui.Click(sale, "btnSAVE");
                 Assert.Contains("SALE ENTRY UPDATED SUCCESSFULLY", Ui.Messages);
+                Assert.Equal(106m, Company.Decimal("select LedgerAmount from TELRONO_MISCELLANEOUSENTRY where LedgerEntryNo=@No and LedgerEntryType='SALE'", "@No", no));
+
+                Reopen(sale, no);
+                sale.chkISLEDGER.Checked = false;
+                Ui.Click(sale, "btnSAVE");
+                contra = Contra(no);
             });
             Assert.Equal(1m, Company.Decimal("select TH_QUANTITY from TELRONO_TRIPHISTORY where TH_No=@No and TH_Type='SALE'", "@No", no));
-            Assert.Equal(106m, Company.Decimal("select LedgerAmount from TELRONO_MISCELLANEOUSENTRY where LedgerEntryNo=@No and LedgerEntryType='SALE'", "@No", no));
+            Assert.Equal("D", Company.Scalar("select Status from TELRONO_MISCELLANEOUSENTRY where LedgerEntryNo=@No and LedgerEntryType='SALE'", "@No", no));
+            Assert.Equal(new object[] { 55m, "CONTRA", "C" }, contra);
             Assert.Equal(widget - 1, Qoh("WIDGET"));
         }
 
@@ -170,14 +193,51 @@ namespace ElviRel.Tests
             {
                 SALEENTRY sale = Open();
                 no = NewSale(sale, "GADGET", "3");
+                ContraOfTheSameNumber(no);
                 Reopen(sale, no);
                 Ui.Answer = DialogResult.Yes;
                 Ui.Click(sale, "btnDELETE");
                 Assert.Contains("SALE ENTRY DELETED SUCCESSFULLY", Ui.Messages);
             });
             Assert.Equal("D", Company.Scalar("select distinct TH_THStatus from TELRONO_TRIPHISTORY where TH_No=@No", "@No", no));
-            Assert.Equal("D", Company.Scalar("select Status from TELRONO_MISCELLANEOUSENTRY where LedgerEntryNo=@No", "@No", no));
+            Assert.Equal("D", Company.Scalar("select Status from TELRONO_MISCELLANEOUSENTRY where LedgerEntryNo=@No and LedgerEntryType='SALE'", "@No", no));
+            Assert.Equal(new object[] { 55m, "CONTRA", "C" }, Contra(no));
             Assert.Equal(gadget, Qoh("GADGET"));
+        }
+
+        /// <summary>
+        /// A quantity too large for the database's amount column fails the second line: the new
+        /// sale stores nothing, and the changed sale stays as it was stored.
+        /// </summary>
+        [Fact]
+        public void ASaleWhoseSecondLineTheDatabaseRefusesLeavesNothingChanged()
+        {
+            decimal widget = Qoh("WIDGET"), gadget = Qoh("GADGET");
+            string refused = null, no = null;
+            Ui.Run(() =>
+            {
+                SALEENTRY sale = Open();
+                refused = sale.txtREFERENCENO.Text;
+                Parties(sale);
+                Add(sale, "WIDGET", "1");
+                Add(sale, "GADGET", "100000000000");
+                Ui.Click(sale, "btnSAVE");
+                Assert.Equal(new[] { "Arithmetic overflow" }, Ui.Messages.Select(m => m.Substring(0, 19)));
+                Assert.Equal(new[] { widget, gadget }, new[] { Qoh("WIDGET"), Qoh("GADGET") });
+
+                sale.Close();
+                sale = Open();
+                no = NewSale(sale, "WIDGET", "2");
+                Reopen(sale, no);
+                Add(sale, "WIDGET", "3");
+                Add(sale, "GADGET", "100000000000");
+                Ui.Click(sale, "btnSAVE");
+                Assert.Equal("Arithmetic overflow", Ui.Messages.Last().Substring(0, 19));
+            });
+            Assert.Equal(0, Company.Scalar("select count(*) from TELRONO_TRIPHISTORY where TH_No=@No", "@No", refused));
+            Assert.Equal(0, Company.Scalar("select count(*) from TELRONO_MISCELLANEOUSENTRY where LedgerEntryNo=@No", "@No", refused));
+            Assert.Equal("WIDGET 2.00", Company.Query("select TH_PARTICULAR,TH_QUANTITY from TELRONO_TRIPHISTORY where TH_No=@No", "@No", no).Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]).Single());
+            Assert.Equal(new[] { widget - 2, gadget }, new[] { Qoh("WIDGET"), Qoh("GADGET") });
         }
 
         [Fact]
