@@ -182,6 +182,13 @@ namespace ElviRel.Tests
             }
         }
 
+        /// <summary>A contra entry of the company that happens to share a sale's or purchase's number.</summary>
+        public static void ContraOfTheSameNumber(string no)
+        {
+            Execute("insert into TELRONO_MISCELLANEOUSENTRY(LedgerEntryNo,LedgerAmount,LedgerEntryType,Status,Session,SubFirm,Firm) values(@No,55,'CONTRA','C',@Ssn,@Org,@Org)",
+                "@No", no, "@Ssn", Session, "@Org", Organization);
+        }
+
         public static decimal Decimal(string sql, params object[] parameters)
         {
             return Convert.ToDecimal(Scalar(sql, parameters), CultureInfo.InvariantCulture);

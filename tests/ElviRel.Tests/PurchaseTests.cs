@@ -199,8 +199,7 @@ namespace ElviRel.Tests
                 purchase.Close();
                 purchase = Open();
                 no = NewPurchase(purchase, "KRISHNA", DateTime.Today, true, "BOLT", "2");
-                Company.Execute("insert into TELRONO_MISCELLANEOUSENTRY(LedgerEntryNo,LedgerAmount,LedgerEntryType,Status,Session,SubFirm,Firm) values(@No,55,'CONTRA','C',@Ssn,@Org,@Org)",
-                    "@No", no, "@Ssn", Company.Session, "@Org", Company.Organization);
+                Company.ContraOfTheSameNumber(no);
                 Reopen(purchase, no);
                 Add(purchase, "BOLT", "3");
                 Add(purchase, "NUT", "1000000000000");

@@ -84,13 +84,6 @@ namespace ElviRel.Tests
             return no;
         }
 
-        /// <summary>A contra entry of the company that happens to share a sale's number.</summary>
-        static void ContraOfTheSameNumber(string no)
-        {
-            Company.Execute("insert into TELRONO_MISCELLANEOUSENTRY(LedgerEntryNo,DrLedgerId,CrLedgerId,LedgerAmount,LedgerEntryType,Status,Session,SubFirm,Firm) values(@No,'L-1','L-1',55,'CONTRA','C',@Ssn,@Org,@Org)",
-                "@No", no, "@Ssn", Company.Session, "@Org", Company.Organization);
-        }
-
         static object[] Contra(string no)
         {
             object[] contra = Company.Query("select LedgerAmount,LedgerEntryType,Status from TELRONO_MISCELLANEOUSENTRY where LedgerEntryNo=@No and LedgerEntryType='CONTRA'", "@No", no).Rows.Cast<DataRow>().Single().ItemArray;
@@ -162,7 +155,7 @@ namespace ElviRel.Tests
             {
                 SALEENTRY sale = Open();
                 no = NewSale(sale, "WIDGET", "4");
-                ContraOfTheSameNumber(no);
+                Company.ContraOfTheSameNumber(no);
                 Reopen(sale, no);
                 Assert.Equal(no, sale.txtREFERENCENO.Text);
                 Assert.Equal("SP-1", sale.txtSUPPLIERID.Text);
@@ -193,7 +186,7 @@ namespace ElviRel.Tests
             {
                 SALEENTRY sale = Open();
                 no = NewSale(sale, "GADGET", "3");
-                ContraOfTheSameNumber(no);
+                Company.ContraOfTheSameNumber(no);
                 Reopen(sale, no);
                 Ui.Answer = DialogResult.Yes;
                 Ui.Click(sale, "btnDELETE");
